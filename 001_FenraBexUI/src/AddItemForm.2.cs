@@ -1,0 +1,143 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using FenraBex.Config;
+using DevExpress.XtraBars.Ribbon;
+
+namespace FenraBex.UI
+{
+    public partial class AddItemForm : RibbonForm
+    {
+        /// <summary>
+        /// Setting e.Cancel keeps the dialog open. Checks run in order and stop at the first
+        /// failure, so only one message is shown.
+        /// </summary>
+        private void OnSaveClicked(object sender, CancelEventArgs e)
+        {
+            try
+            {
+                if (IsTextEmpty(databaseCombo.Text))
+                {
+                    ShowMessage(ConvertToLookupValue(7558), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    e.Cancel = true;
+                    return;
+                }
+
+                // The backup folder and FTP path are required only when the database is not in
+                // sync mode. All settings below are still written either way.
+                if (!GetDatabaseIsSync(DatabaseOptions))
+                {
+                    if (IsTextEmpty(backupFolderBox.Text))
+                    {
+                        ShowMessage(ConvertToLookupValue(906), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        e.Cancel = true;
+                        return;
+                    }
+
+                    // The text is trimmed before the check, so a whitespace-only FTP path counts
+                    // as empty. The untrimmed text is what gets stored.
+                    if (compressCheck.Checked && IsTextEmpty(ftpPathBox.Text.Trim()))
+                    {
+                        ShowMessage(ConvertToLookupValue(1206), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        e.Cancel = true;
+                        return;
+                    }
+                }
+
+                SetDatabaseName(DatabaseOptions, databaseCombo.Text);
+                SetBackupFolderPath(DatabaseOptions, backupFolderBox.Text);
+                SetDoMaintenance(DatabaseOptions, encryptCheck.Checked);
+                // Convert.ToInt32 on a decimal rounds half to even, so 2.5 becomes 2 and 3.5
+                // becomes 4.
+                SetOldBackupCount(DatabaseOptions, Convert.ToInt32(intervalNumeric.Value));
+                SetDoNotIncludeAttachments(DatabaseOptions, compressionCheck.Checked);
+                SetSaveToFtp(DatabaseOptions, compressCheck.Checked);
+                SetFtpFolderPath(DatabaseOptions, ftpPathBox.Text);
+                SetUseBlankPassword(DatabaseOptions, overwriteCheck.Checked);
+                SetOverridePassword(DatabaseOptions, folderTextBox.Text);
+
+                ScheduleSettings schedule = (ScheduleSettings)GetScheduleSettings(DatabaseOptions);
+
+                // The first checked option wins. If none is checked, the schedule type keeps its
+                // previous value.
+                if (dailyScheduleCheck.Checked)
+                {
+                    SetScheduleType(schedule, ScheduleType.Hourly);
+                }
+                else if (monthlyScheduleCheck.Checked)
+                {
+                    SetScheduleType(schedule, ScheduleType.Daily);
+                }
+                else if (intervalCheck.Checked)
+                {
+                    SetScheduleType(schedule, ScheduleType.Weekly);
+                }
+                else if (allDaysCheck.Checked)
+                {
+                    SetScheduleType(schedule, ScheduleType.Monthly);
+                }
+
+                // Hourly, daily, weekly and monthly settings are all saved whatever type is
+                // chosen, so switching type later keeps the other values.
+                SetHourlyFrequency(GetHourlyScheduleSettings(schedule), hourSpin.Value);
+
+                SetMonday(GetDailyScheduleSettings(schedule), activeCheck.Checked);
+                SetTuesday(GetDailyScheduleSettings(schedule), logCheck.Checked);
+                SetWednesday(GetDailyScheduleSettings(schedule), emailAlertCheck.Checked);
+                SetThursday(GetDailyScheduleSettings(schedule), keepCheck.Checked);
+                SetFriday(GetDailyScheduleSettings(schedule), hourlyCheck.Checked);
+                SetSaturday(GetDailyScheduleSettings(schedule), compactCheck.Checked);
+                SetSunday(GetDailyScheduleSettings(schedule), v5G0jPOGLG.Checked);
+
+                SetWeeklyWeekNumber(GetWeeklyScheduleSettings(schedule), minuteSpin.Value);
+                // SelectedIndex is -1 when nothing is selected, and that value is stored as is.
+                SetDayOfWeekNumber(GetWeeklyScheduleSettings(schedule), periodCombo.SelectedIndex);
+
+                SetRunOnDate(GetMonthlyScheduleSettings(schedule), autoStartCheck.Checked);
+                SetRunOnWeek(GetMonthlyScheduleSettings(schedule), loggingCheck.Checked);
+                SetDateNumber(GetMonthlyScheduleSettings(schedule), frequencyBox.SelectedIndex);
+                SetMonthlyWeekNumber(GetMonthlyScheduleSettings(schedule), monthCombo.SelectedIndex);
+                SetDayNumber(GetMonthlyScheduleSettings(schedule), dayCombo.SelectedIndex);
+
+                // Set only after every write succeeds.
+                DialogResult = DialogResult.OK;
+            }
+            catch (Exception ex)
+            {
+                // Settings written before the failing call stay changed, and DialogResult is not
+                // set to OK.
+                ShowMessage(ConvertToLookupValue(7624) + ex.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        private void OnBrowseFolderClicked(object sender, EventArgs e)
+        {
+            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            SetSelectedPath(dialog, ConvertToLookupValue(1692));
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                backupFolderBox.Text = dialog.SelectedPath;
+            }
+        }
+
+        private void OnBrowseFtpClicked(object sender, EventArgs e)
+        {
+            FTPBrowserForm browser = new FTPBrowserForm();
+            SetBrowserFtpOptions(browser, FTPOptions);
+            SetBrowserSelectedFolder(browser, backupFolderBox.Text);
+            if (browser.ShowDialog() == DialogResult.OK)
+            {
+                ftpPathBox.Text = GetBrowserSelectedFolder(browser);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,102 @@
+using System;
+using System.IO;
+using System.Text;
+using Newtonsoft.Json;
+
+namespace FenraBex.Config
+{
+    /// <summary>
+    /// Configuration manager
+    /// </summary>
+    public class ConfigurationManager
+    {
+        private readonly string _configFilePath;
+
+        /// <summary>
+        /// Constructor with default config path
+        /// </summary>
+        public ConfigurationManager()
+        {
+            // The default path sits beside the running program, so the program folder must be
+            // writable for saves to succeed.
+            _configFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.json");
+        }
+
+        /// <summary>
+        /// Constructor with custom config path
+        /// </summary>
+        /// <param name="configPath"></param>
+        public ConfigurationManager(string configPath)
+        {
+            _configFilePath = configPath;
+        }
+
+        /// <summary>
+        /// Loads the configuration from file
+        /// </summary>
+        /// <returns></returns>
+        public ConfigurationItem LoadConfig()
+        {
+            try
+            {
+                if (File.Exists(_configFilePath))
+                {
+                    var jsonString = "";
+                    using (var reader = new StreamReader(_configFilePath, Encoding.UTF8))
+                    {
+                        string line;
+                        while ((line = reader.ReadLine()) != null)
+                        {
+                            // Joined without line breaks; ReadLine drops them, so multi-line
+                            // string values are merged.
+                            jsonString += line;
+                        }
+                    }
+
+                    var loadedConfig = JsonConvert.DeserializeObject<ConfigurationItem>(jsonString);
+                    return loadedConfig;
+                }
+                // Null means no file was found; callers must handle it before reading settings.
+                return null;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Failed to load configuration: " + ex.Message, ex);
+            }
+        }
+
+        /// <summary>
+        /// Saves the configuration to file
+        /// </summary>
+        /// <param name="config"></param>
+        /// <returns></returns>
+        public bool SaveConfig(ConfigurationItem config)
+        {
+            try
+            {
+                // A null config is serialized as the JSON literal null and later loads back as
+                // null.
+                var jsonString = JsonConvert.SerializeObject(config);
+                if (File.Exists(_configFilePath))
+                {
+                    // Deleting first means an interrupted write loses the previous configuration
+                    // entirely.
+                    File.Delete(_configFilePath);
+                }
+
+                using (var fileStream = File.CreateText(_configFilePath))
+                {
+                    fileStream.Write(jsonString);
+                }
+
+                return true;
+            }
+            catch (Exception ex)
+            {
+                // Callers see one exception type; the underlying cause is available only through
+                // InnerException.
+                throw new Exception("Failed to save configuration: " + ex.Message, ex);
+            }
+        }
+    }
+}
