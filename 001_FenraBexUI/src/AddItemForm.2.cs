@@ -87,7 +87,7 @@ namespace FenraBex.UI
                 SetThursday(GetDailyScheduleSettings(schedule), keepCheck.Checked);
                 SetFriday(GetDailyScheduleSettings(schedule), hourlyCheck.Checked);
                 SetSaturday(GetDailyScheduleSettings(schedule), compactCheck.Checked);
-                SetSunday(GetDailyScheduleSettings(schedule), v5G0jPOGLG.Checked);
+                SetSunday(GetDailyScheduleSettings(schedule), lastDayCheck.Checked);
 
                 SetWeeklyWeekNumber(GetWeeklyScheduleSettings(schedule), minuteSpin.Value);
                 // SelectedIndex is -1 when nothing is selected, and that value is stored as is.
@@ -124,10 +124,10 @@ namespace FenraBex.UI
         {
             FTPBrowserForm browser = new FTPBrowserForm();
             SetBrowserFtpOptions(browser, FTPOptions);
-            SetBrowserSelectedFolder(browser, backupFolderBox.Text);
+            SetBrowserSelectedFolder(browser, ftpPathBox.Text);
             if (browser.ShowDialog() == DialogResult.OK)
             {
-                ftpPathBox.Text = GetBrowserSelectedFolder(browser);
+                ftpPathBox.Text = (string)GetBrowserSelectedFolder(browser);
             }
         }
 

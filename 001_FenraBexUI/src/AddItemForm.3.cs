@@ -457,12 +457,11 @@ namespace FenraBex.UI
         }
 
         /// <summary>
-        /// The id goes straight to Strings.StringTable.DE4DlaO68X and the result comes back typed
-        /// as object. Helpers that take text cast it to string, so there it must be a string or
-        /// null.
+        /// The id goes straight to Strings.StringTable.DE4DlaO68X and the result comes back as
+        /// string, so the designer assigns it to text properties as it is.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ConvertToLookupValue(int id)
+        internal static string ConvertToLookupValue(int id)
         {
             return Strings.StringTable.DE4DlaO68X(id);
         }
@@ -780,7 +779,7 @@ namespace FenraBex.UI
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object form, bool disposing)
         {
-            ((DevExpress.XtraEditors.XtraForm)form).Dispose(disposing);
+            ((AddItemForm)form).Dispose(disposing);
         }
 
         /// <summary>
@@ -791,6 +790,12 @@ namespace FenraBex.UI
         internal static System.Type ResolveTypeFromHandle(System.RuntimeTypeHandle handle)
         {
             return System.Type.GetTypeFromHandle(handle);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static System.Drawing.Color GetDefaultBackColor()
+        {
+            return System.Windows.Forms.Control.DefaultBackColor;
         }
     }
 }

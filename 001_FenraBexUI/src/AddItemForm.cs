@@ -46,7 +46,7 @@ public partial class AddItemForm : DevExpress.XtraBars.Ribbon.RibbonForm
    private DevExpress.XtraEditors.SpinEdit hourSpin;
    private DevExpress.XtraEditors.LabelControl hourLabel;
    private DevExpress.XtraEditors.LabelControl minuteLabel;
-   private DevExpress.XtraEditors.CheckEdit sundayCheck;
+   private DevExpress.XtraEditors.CheckEdit lastDayCheck;
    private DevExpress.XtraEditors.CheckEdit compactCheck;
    private DevExpress.XtraEditors.CheckEdit hourlyCheck;
    private DevExpress.XtraEditors.CheckEdit keepCheck;
@@ -121,13 +121,13 @@ public partial class AddItemForm : DevExpress.XtraBars.Ribbon.RibbonForm
       SetControlText(ftpPathBox, GetFtpFolderPath(DatabaseOptions));
       SetControlText(folderTextBox, GetOverridePassword(DatabaseOptions));
 
-      ScheduleSettings schedule = GetScheduleSettings(DatabaseOptions);
+      ScheduleSettings schedule = (ScheduleSettings)GetScheduleSettings(DatabaseOptions);
 
       switch (GetScheduleType(schedule))
       {
          case ScheduleType.Hourly:
          {
-            SetCheckEditChecked(monthlyScheduleCheck, true);
+            SetCheckEditChecked(dailyScheduleCheck, true);
             break;
          }
 
@@ -158,7 +158,7 @@ public partial class AddItemForm : DevExpress.XtraBars.Ribbon.RibbonForm
       SetCheckEditChecked(keepCheck, GetThursday(GetDailyScheduleSettings(schedule)));
       SetCheckEditChecked(hourlyCheck, GetFriday(GetDailyScheduleSettings(schedule)));
       SetCheckEditChecked(compactCheck, GetSaturday(GetDailyScheduleSettings(schedule)));
-      SetCheckEditChecked(sundayCheck, GetSunday(GetDailyScheduleSettings(schedule)));
+      SetCheckEditChecked(lastDayCheck, GetSunday(GetDailyScheduleSettings(schedule)));
       SetSpinValue(minuteSpin, GetWeeklyWeekNumber(GetWeeklyScheduleSettings(schedule)));
       SetSelectedIndex(periodCombo, GetDayOfWeekNumber(GetWeeklyScheduleSettings(schedule)));
       SetCheckEditChecked(autoStartCheck, GetRunOnDate(GetMonthlyScheduleSettings(schedule)));
@@ -184,7 +184,7 @@ public partial class AddItemForm : DevExpress.XtraBars.Ribbon.RibbonForm
 
    private void LoadDatabaseNames()
    {
-    IDataReader reader = GetActiveDatabases(GetActDatabase(new ActFramework()));
+    IDataReader reader = (IDataReader)GetActiveDatabases(GetActDatabase(new ActFramework()));
 
     // The list is cleared first so that loading again does not add the names twice.
     ClearComboItems(GetComboBoxItems(databaseCombo));

@@ -61,7 +61,7 @@ namespace FenraBex.Log
                     {
                         // Both conditions must hold, so foreign files in the folder are kept. The
                         // prefix match ignores case.
-                        if(fileName.StartsWith(logFileFormat, true, new CultureInfo("en-EN")))
+                        if(fileName.StartsWith(logFileFormat, true, CultureInfo.InvariantCulture))
                         {
                             File.Delete(file);
                         }
