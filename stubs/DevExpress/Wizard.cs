@@ -28,8 +28,8 @@ namespace DevExpress.XtraWizard
             nextButton.Text = "Next >";
             finishButton.Text = "Finish";
             cancelButton.Text = "Cancel";
-            prevButton.Click += (sender, e) => Move(-1);
-            nextButton.Click += (sender, e) => Move(1);
+            prevButton.Click += (sender, e) => Turn(-1);
+            nextButton.Click += (sender, e) => Turn(1);
             finishButton.Click += (sender, e) => FinishClick?.Invoke(this, new CancelEventArgs());
             cancelButton.Click += (sender, e) => FindForm().Close();
             foreach (Button button in new[] { prevButton, nextButton, finishButton, cancelButton })
@@ -55,7 +55,7 @@ namespace DevExpress.XtraWizard
         {
             base.OnCreateControl();
             if (page == null)
-                Move(1);
+                Turn(1);
         }
 
         private int Step(int from, int step)
@@ -66,7 +66,7 @@ namespace DevExpress.XtraWizard
             return index;
         }
 
-        private void Move(int step)
+        private void Turn(int step)
         {
             int index = Step(Pages.IndexOf(page), step);
             if (index < 0 || index >= Pages.Count)
