@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using FenraBex.Config;
 using Keystroke.Monitoring.SyncReports;
@@ -30,7 +31,7 @@ namespace FenraBex.UI
                     wizard.DatabaseOptions = entry;
                     wizard.FTPOptions = config.FTPOptions;
                     if (wizard.ShowDialog() == DialogResult.OK)
-                        Save(manager, config, entry, editing);
+                        Save(manager, config, config.DatabaseOptionsList, entry, editing);
                     break;
                 case "database":
                     AddDatabaseForm dialog = new AddDatabaseForm();
@@ -39,18 +40,14 @@ namespace FenraBex.UI
                     dialog.FTPOptions = config.FTPOptions;
                     dialog.Editing = editing;
                     if (dialog.ShowDialog() == DialogResult.Yes)
-                        Save(manager, config, entry, editing);
+                        Save(manager, config, config.DatabaseOptionsList, entry, editing);
                     break;
                 case "schedule-sync":
                     ScheduledSyncOptions sync = config.ScheduledSyncOptionsList.Find(o => database != null && o.DatabaseName == database);
                     AddScheduledSyncForm syncForm = new AddScheduledSyncForm();
                     syncForm.ScheduledSyncOptions = sync ?? new ScheduledSyncOptions();
                     if (syncForm.ShowDialog() == DialogResult.OK)
-                    {
-                        if (sync == null)
-                            config.ScheduledSyncOptionsList.Add(syncForm.ScheduledSyncOptions);
-                        manager.SaveConfig(config);
-                    }
+                        Save(manager, config, config.ScheduledSyncOptionsList, syncForm.ScheduledSyncOptions, sync != null);
                     break;
                 case "backup":
                 case "sync":
@@ -70,10 +67,13 @@ namespace FenraBex.UI
             }
         }
 
-        private static void Save(ConfigurationManager manager, ConfigurationItem config, DatabaseOptions entry, bool editing)
+        /// <summary>
+        /// Adds a new entry to its list, then saves the whole configuration.
+        /// </summary>
+        private static void Save<T>(ConfigurationManager manager, ConfigurationItem config, List<T> list, T entry, bool editing)
         {
             if (!editing)
-                config.DatabaseOptionsList.Add(entry);
+                list.Add(entry);
             manager.SaveConfig(config);
         }
     }

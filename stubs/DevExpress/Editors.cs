@@ -93,7 +93,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class CheckEditProperties : ISupportInitialize
+    public class CheckEditProperties : EditorProperties
     {
         private readonly CheckEdit owner;
 
@@ -110,14 +110,6 @@ namespace DevExpress.XtraEditors
 
         public CheckStyles CheckStyle { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
-
-        void ISupportInitialize.BeginInit()
-        {
-        }
-
-        void ISupportInitialize.EndInit()
-        {
-        }
     }
 
     public class SpinEdit : NumericUpDown
@@ -137,7 +129,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class SpinEditProperties : ISupportInitialize
+    public class SpinEditProperties : EditorProperties
     {
         private readonly SpinEdit owner;
 
@@ -160,7 +152,13 @@ namespace DevExpress.XtraEditors
 
         public List<EditorButton> Buttons { get; } = new List<EditorButton>();
         public MaskProperties Mask { get; } = new MaskProperties();
+    }
 
+    /// <summary>
+    /// An editor's Properties, which the designer brackets with BeginInit and EndInit.
+    /// </summary>
+    public class EditorProperties : ISupportInitialize
+    {
         void ISupportInitialize.BeginInit()
         {
         }
