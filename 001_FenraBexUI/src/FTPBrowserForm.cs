@@ -68,7 +68,7 @@ namespace FenraBex.UI
             {
                 // The root is added before connecting, so "/" still shows when the listing fails
                 // or is empty.
-                TreeNode treeNode = (TreeNode)treeView.Nodes.Add("/");
+                TreeNode treeNode = (TreeNode)treeView.Nodes.Add("/", "/");
                 FTPPackage fTPPackage = new FTPPackage();
                 fTPPackage.ServerAddress = FTPOptions.Hostname;
                 fTPPackage.Username = FTPOptions.Username;

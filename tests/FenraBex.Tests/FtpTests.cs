@@ -79,9 +79,11 @@ namespace FenraBex.Tests
                     return true;
                 TreeView tree = Ui.Field<TreeView>(form, "treeView");
                 TreeNode root = tree.Nodes.Cast<TreeNode>().Single();
+                // The first browse takes a folder, the second the root.
+                TreeNode choice = listed == null ? root.Nodes[0] : root;
                 listed = new[] { root.Text }.Concat(root.Nodes.Cast<TreeNode>().Select(n => n.Name + "=" + n.Text)).ToArray();
-                preselected = tree.SelectedNode?.Name;
-                tree.SelectedNode = root.Nodes[0];
+                preselected = preselected ?? tree.SelectedNode?.Name;
+                tree.SelectedNode = choice;
                 Ui.Click(Ui.Field<Button>(form, "okButton"));
                 return true;
             }))
@@ -92,6 +94,8 @@ namespace FenraBex.Tests
                 Ui.Field<CheckBox>(dialog, "m_CheckBox_SaveToFTP").Checked = true;
                 Ui.Click(Ui.Field<Button>(dialog, "m_Button_FTPFolder"));
                 Assert.Equal("/alpha", Ui.Field<TextBox>(dialog, "m_TextBox_FTPFolder").Text);
+                Ui.Click(Ui.Field<Button>(dialog, "m_Button_FTPFolder"));
+                Assert.Equal("/", Ui.Field<TextBox>(dialog, "m_TextBox_FTPFolder").Text);
             }
             Assert.Equal(new[] { "/", "/alpha=alpha", "/mid=mid", "/zeta=zeta" }, listed);
             Assert.Equal("/mid", preselected);
