@@ -112,7 +112,7 @@ namespace FenraBex.UI
 
         private void OnBrowseFolderClicked(object sender, EventArgs e)
         {
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            using FolderBrowserDialog dialog = new FolderBrowserDialog();
             SetSelectedPath(dialog, ConvertToLookupValue(1692));
             if (dialog.ShowDialog() == DialogResult.OK)
             {
@@ -122,7 +122,7 @@ namespace FenraBex.UI
 
         private void OnBrowseFtpClicked(object sender, EventArgs e)
         {
-            FTPBrowserForm browser = new FTPBrowserForm();
+            using FTPBrowserForm browser = new FTPBrowserForm();
             SetBrowserFtpOptions(browser, FTPOptions);
             SetBrowserSelectedFolder(browser, ftpPathBox.Text);
             if (browser.ShowDialog() == DialogResult.OK)

@@ -184,7 +184,7 @@ public partial class AddItemForm : DevExpress.XtraBars.Ribbon.RibbonForm
 
    private void LoadDatabaseNames()
    {
-    IDataReader reader = (IDataReader)GetActiveDatabases(GetActDatabase(new ActFramework()));
+    using IDataReader reader = (IDataReader)GetActiveDatabases(GetActDatabase(new ActFramework()));
 
     // The list is cleared first so that loading again does not add the names twice.
     ClearComboItems(GetComboBoxItems(databaseCombo));

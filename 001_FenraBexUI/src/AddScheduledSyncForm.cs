@@ -26,7 +26,7 @@ namespace FenraBex.UI
 
         void AddScheduledSyncForm_Load(object sender, EventArgs e)
         {
-            IDataReader dr = new ActFramework().ActDatabase.GetActiveDatabaseList();
+            using IDataReader dr = new ActFramework().ActDatabase.GetActiveDatabaseList();
 
             cbDatabaseName.Items.Clear();
 

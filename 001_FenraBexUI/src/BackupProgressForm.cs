@@ -307,7 +307,7 @@ namespace FenraBex.UI
         private void btnClose_Click(object sender, EventArgs e)
         {
             // Confirm before cancelling a running process.
-            if (thr.ThreadState == System.Threading.ThreadState.Running)
+            if (thr.IsAlive)
             {
                 if (MessageBox.Show("This action will be cancelled! Are you sure you want to quit?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {

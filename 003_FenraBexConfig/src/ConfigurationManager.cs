@@ -77,17 +77,18 @@ namespace FenraBex.Config
                 // A null config is serialized as the JSON literal null and later loads back as
                 // null.
                 var jsonString = JsonConvert.SerializeObject(config);
-                if (File.Exists(_configFilePath))
-                {
-                    // Deleting first means an interrupted write loses the previous configuration
-                    // entirely.
-                    File.Delete(_configFilePath);
-                }
-
-                using (var fileStream = File.CreateText(_configFilePath))
+                using (var fileStream = File.CreateText(_configFilePath + ".new"))
                 {
                     fileStream.Write(jsonString);
                 }
+
+                if (File.Exists(_configFilePath))
+                {
+                    // Deleted only once the new file is written, so an interrupted write keeps the
+                    // previous configuration.
+                    File.Delete(_configFilePath);
+                }
+                File.Move(_configFilePath + ".new", _configFilePath);
 
                 return true;
             }

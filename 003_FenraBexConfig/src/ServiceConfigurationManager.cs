@@ -78,17 +78,18 @@ namespace FenraBex.Config
             try
             {
                 var jsonString = JsonConvert.SerializeObject(config);
-                // The old file is deleted before the new one is written, so a failure while
-                // writing leaves no service configuration on disk.
+                // The new file is written beside the old one before the old one is deleted, so a
+                // failure while writing leaves the service configuration on disk.
+                using (var fileStream = File.CreateText(_configFilePath + ".new"))
+                {
+                    fileStream.Write(jsonString);
+                }
+
                 if (File.Exists(_configFilePath))
                 {
                     File.Delete(_configFilePath);
                 }
-
-                using (var fileStream = File.CreateText(_configFilePath))
-                {
-                    fileStream.Write(jsonString);
-                }
+                File.Move(_configFilePath + ".new", _configFilePath);
 
                 // Failures throw instead of returning false, so the result is always true when it
                 // returns.

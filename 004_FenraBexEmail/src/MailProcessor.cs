@@ -39,7 +39,7 @@ namespace FenraBex.Email
             }
             catch (Exception ex)
             {
-                throw new Exception("Error occured while initialising mailman. Error: " + mailman.IsUnlocked().ToString() + "|Exception: " + ex.Message, ex);
+                throw new Exception("Error occured while initialising mailman. Error: " + mailman?.IsUnlocked().ToString() + "|Exception: " + ex.Message, ex);
             }
         }
 
@@ -115,12 +115,13 @@ namespace FenraBex.Email
         {
             try
             {
-                // Uses a plain-text body and a fixed recipient, unlike the HTML body in SendMail.
+                // Uses a plain-text body sent to the configured EmailAddress, unlike the HTML body in
+                // SendMail.
                 Chilkat.Email email = new Chilkat.Email();
                 email.From = EmailFrom;
                 email.FromAddress = EmailFrom;
                 email.Subject = "FenraBex SMTP Test";
-                email.AddTo("DR DOE", "DR DOE");
+                email.AddTo(EmailAddress, EmailAddress);
                 email.Body = "Hello, this is a test email to check connection";
                 return mailman.SendEmail(email);
             }

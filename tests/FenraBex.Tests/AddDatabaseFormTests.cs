@@ -33,6 +33,7 @@ namespace FenraBex.Tests
                 TextBox ftpFolder = Ui.Field<TextBox>(form, "m_TextBox_FTPFolder");
                 Button ok = Ui.Field<Button>(form, "m_Button_OK");
                 Assert.Equal(pads, database.Items.Cast<string>());
+                Assert.False(ftpFolder.Enabled || Ui.Field<Button>(form, "m_Button_FTPFolder").Enabled);
 
                 folder.Text = " /SRV/taken ";
                 Ui.Click(ok);

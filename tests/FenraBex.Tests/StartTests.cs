@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using FenraBex.Config;
 using FenraBex.UI;
@@ -98,7 +99,7 @@ namespace FenraBex.Tests
             using (windows = new Windows(form =>
             {
                 Button close = Ui.Field<Button>(form, "btnClose");
-                if (close.Text != "OK")
+                if (close.Text != "OK" || Ui.Field<Thread>(form, "thr").IsAlive)
                     return false;
                 log = Ui.Field<TextBox>(form, "txtLog").Text;
                 Ui.Click(close);
@@ -108,6 +109,25 @@ namespace FenraBex.Tests
 
             Assert.Contains(firstStep, log);
             Assert.Contains("Your license does not allow this action.", Assert.Single(windows.Messages));
+        }
+
+        [Fact]
+        public void CloseAsksFirstWhileTheRunWaits()
+        {
+            using (Windows windows = new Windows())
+            using (BackupProgressForm form = new BackupProgressForm { RunType = RunProcessType.Backup, DatabaseOptions = new DatabaseOptions { DatabaseName = pads[0] } })
+            {
+                form.Show();
+                Thread worker = Ui.Field<Thread>(form, "thr");
+                // The run's first log line waits on this thread, which pumps no messages yet.
+                while ((worker.ThreadState & ThreadState.WaitSleepJoin) == 0)
+                    Thread.Sleep(10);
+                Ui.Click(Ui.Field<Button>(form, "btnClose"));
+                Assert.True(form.Visible);
+                Assert.Equal("This action will be cancelled! Are you sure you want to quit?", windows.Messages[0]);
+                while (worker.IsAlive)
+                    Application.DoEvents();
+            }
         }
 
         [Fact]

@@ -188,7 +188,7 @@ namespace Keystroke.Monitoring.SyncReports
         private void OnLoad( Object pSender, EventArgs pEventArgs )
         {
             // The first column of each row is taken as the database name.
-            IDataReader pReader = (IDataReader)new ActFramework().ActDatabase.GetActiveDatabaseList();
+            using IDataReader pReader = (IDataReader)new ActFramework().ActDatabase.GetActiveDatabaseList();
             m_ComboBox_DatabaseName.Items.Clear();
             while ( pReader.Read() )
                 m_ComboBox_DatabaseName.Items.Add( pReader.GetValue( 0 ).ToString() );
@@ -204,13 +204,16 @@ namespace Keystroke.Monitoring.SyncReports
             m_CheckBox_MultipleItems.Checked = m_DatabaseOptions.DoNotIncludeAttachments;
             m_CheckBox_UseBlankPassword.Checked = m_DatabaseOptions.UseBlankPassword;
             m_CheckBox_SaveToFTP.Checked = m_DatabaseOptions.SaveToFTP;
+            // Setting the box to its current unchecked state raises no CheckedChanged, so the FTP
+            // folder controls are set here as well.
+            FTPBrowseCheckedChanged( this, EventArgs.Empty );
             m_TextBox_FTPFolder.Text = m_DatabaseOptions.FTPFolderPath;
             m_TextBox_DatabasePassword.Text = m_DatabaseOptions.OverridePassword;
         }
 
         private void OnBrowseClick( Object sender, EventArgs e )
         {
-            FolderBrowserDialog pFolder = new FolderBrowserDialog();
+            using FolderBrowserDialog pFolder = new FolderBrowserDialog();
             pFolder.SelectedPath = GetResourceString( 1692 );
             if ( pFolder.ShowDialog() == DialogResult.OK )
                 m_TextBox_DatabaseDirectory.Text = pFolder.SelectedPath;
@@ -226,7 +229,7 @@ namespace Keystroke.Monitoring.SyncReports
 
 		private void OnFTPBrowse( Object pSender, EventArgs pEventArgs )
 		{
-			FTPBrowserForm pDialog = new FTPBrowserForm();	
+			using FTPBrowserForm pDialog = new FTPBrowserForm();	
 			pDialog.FTPOptions = this.FTPOptions;
 			pDialog.SelectedFolder = this.m_TextBox_FTPFolder.Text;
 			// A cancelled browse keeps the current folder text.
