@@ -36,7 +36,7 @@ namespace FenraBex.UI
 
                     // The text is trimmed before the check, so a whitespace-only FTP path counts
                     // as empty. The untrimmed text is what gets stored.
-                    if (compressCheck.Checked && IsTextEmpty(ftpPathBox.Text.Trim()))
+                    if (saveToFtpCheck.Checked && IsTextEmpty(ftpPathBox.Text.Trim()))
                     {
                         ShowMessage(ConvertToLookupValue(1206), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         e.Cancel = true;
@@ -46,33 +46,33 @@ namespace FenraBex.UI
 
                 SetDatabaseName(DatabaseOptions, databaseCombo.Text);
                 SetBackupFolderPath(DatabaseOptions, backupFolderBox.Text);
-                SetDoMaintenance(DatabaseOptions, encryptCheck.Checked);
+                SetDoMaintenance(DatabaseOptions, maintenanceCheck.Checked);
                 // Convert.ToInt32 on a decimal rounds half to even, so 2.5 becomes 2 and 3.5
                 // becomes 4.
-                SetOldBackupCount(DatabaseOptions, Convert.ToInt32(intervalNumeric.Value));
-                SetDoNotIncludeAttachments(DatabaseOptions, compressionCheck.Checked);
-                SetSaveToFtp(DatabaseOptions, compressCheck.Checked);
+                SetOldBackupCount(DatabaseOptions, Convert.ToInt32(oldBackupCountNumeric.Value));
+                SetDoNotIncludeAttachments(DatabaseOptions, noAttachmentsCheck.Checked);
+                SetSaveToFtp(DatabaseOptions, saveToFtpCheck.Checked);
                 SetFtpFolderPath(DatabaseOptions, ftpPathBox.Text);
-                SetUseBlankPassword(DatabaseOptions, overwriteCheck.Checked);
-                SetOverridePassword(DatabaseOptions, folderTextBox.Text);
+                SetUseBlankPassword(DatabaseOptions, blankPasswordCheck.Checked);
+                SetOverridePassword(DatabaseOptions, overridePasswordBox.Text);
 
                 ScheduleSettings schedule = (ScheduleSettings)GetScheduleSettings(DatabaseOptions);
 
                 // The first checked option wins. If none is checked, the schedule type keeps its
                 // previous value.
-                if (dailyScheduleCheck.Checked)
+                if (hourlyScheduleCheck.Checked)
                 {
                     SetScheduleType(schedule, ScheduleType.Hourly);
                 }
-                else if (monthlyScheduleCheck.Checked)
+                else if (dailyScheduleCheck.Checked)
                 {
                     SetScheduleType(schedule, ScheduleType.Daily);
                 }
-                else if (intervalCheck.Checked)
+                else if (weeklyScheduleCheck.Checked)
                 {
                     SetScheduleType(schedule, ScheduleType.Weekly);
                 }
-                else if (allDaysCheck.Checked)
+                else if (monthlyScheduleCheck.Checked)
                 {
                     SetScheduleType(schedule, ScheduleType.Monthly);
                 }
@@ -81,22 +81,22 @@ namespace FenraBex.UI
                 // chosen, so switching type later keeps the other values.
                 SetHourlyFrequency(GetHourlyScheduleSettings(schedule), hourSpin.Value);
 
-                SetMonday(GetDailyScheduleSettings(schedule), activeCheck.Checked);
-                SetTuesday(GetDailyScheduleSettings(schedule), logCheck.Checked);
-                SetWednesday(GetDailyScheduleSettings(schedule), emailAlertCheck.Checked);
-                SetThursday(GetDailyScheduleSettings(schedule), keepCheck.Checked);
-                SetFriday(GetDailyScheduleSettings(schedule), hourlyCheck.Checked);
-                SetSaturday(GetDailyScheduleSettings(schedule), compactCheck.Checked);
-                SetSunday(GetDailyScheduleSettings(schedule), lastDayCheck.Checked);
+                SetMonday(GetDailyScheduleSettings(schedule), mondayCheck.Checked);
+                SetTuesday(GetDailyScheduleSettings(schedule), tuesdayCheck.Checked);
+                SetWednesday(GetDailyScheduleSettings(schedule), wednesdayCheck.Checked);
+                SetThursday(GetDailyScheduleSettings(schedule), thursdayCheck.Checked);
+                SetFriday(GetDailyScheduleSettings(schedule), fridayCheck.Checked);
+                SetSaturday(GetDailyScheduleSettings(schedule), saturdayCheck.Checked);
+                SetSunday(GetDailyScheduleSettings(schedule), sundayCheck.Checked);
 
-                SetWeeklyWeekNumber(GetWeeklyScheduleSettings(schedule), minuteSpin.Value);
+                SetWeeklyWeekNumber(GetWeeklyScheduleSettings(schedule), weekNumberSpin.Value);
                 // SelectedIndex is -1 when nothing is selected, and that value is stored as is.
-                SetDayOfWeekNumber(GetWeeklyScheduleSettings(schedule), periodCombo.SelectedIndex);
+                SetDayOfWeekNumber(GetWeeklyScheduleSettings(schedule), dayOfWeekCombo.SelectedIndex);
 
-                SetRunOnDate(GetMonthlyScheduleSettings(schedule), autoStartCheck.Checked);
-                SetRunOnWeek(GetMonthlyScheduleSettings(schedule), loggingCheck.Checked);
-                SetDateNumber(GetMonthlyScheduleSettings(schedule), frequencyBox.SelectedIndex);
-                SetMonthlyWeekNumber(GetMonthlyScheduleSettings(schedule), monthCombo.SelectedIndex);
+                SetRunOnDate(GetMonthlyScheduleSettings(schedule), runOnDateCheck.Checked);
+                SetRunOnWeek(GetMonthlyScheduleSettings(schedule), runOnWeekCheck.Checked);
+                SetDateNumber(GetMonthlyScheduleSettings(schedule), dateCombo.SelectedIndex);
+                SetMonthlyWeekNumber(GetMonthlyScheduleSettings(schedule), weekCombo.SelectedIndex);
                 SetDayNumber(GetMonthlyScheduleSettings(schedule), dayCombo.SelectedIndex);
 
                 // Set only after every write succeeds.

@@ -25,84 +25,84 @@ public partial class AddItemForm
         databaseCombo = new ComboBox();
         completionPage = new CompletionWizardPage();
         destinationPage = new WizardPage();
-        overwriteCheck = new CheckBox();
+        blankPasswordCheck = new CheckBox();
         scheduleLabel = new Label();
-        testButton = new Button();
-        intervalNumeric = new NumericUpDown();
+        browseFtpButton = new Button();
+        oldBackupCountNumeric = new NumericUpDown();
         intervalLabel = new Label();
         ftpPathBox = new TextBox();
         pathLabel = new Label();
-        compressCheck = new CheckBox();
+        saveToFtpCheck = new CheckBox();
         backupFolderBox = new TextBox();
-        compressionCheck = new CheckBox();
+        noAttachmentsCheck = new CheckBox();
         browseButton = new Button();
-        encryptCheck = new CheckBox();
+        maintenanceCheck = new CheckBox();
         optionsPage = new WizardPage();
         ftpGroup = new GroupControl();
         tabControl = new TablessControl();
-        databaseTab = new TabPage();
+        hourlyTab = new TabPage();
         hourSpin = new SpinEdit();
         ribbon = new RibbonControl();
         minuteLabel = new LabelControl();
         hourLabel = new LabelControl();
-        ftpTab = new TabPage();
-        lastDayCheck = new CheckEdit();
-        compactCheck = new CheckEdit();
-        hourlyCheck = new CheckEdit();
-        keepCheck = new CheckEdit();
-        emailAlertCheck = new CheckEdit();
-        logCheck = new CheckEdit();
-        activeCheck = new CheckEdit();
-        scheduleTab = new TabPage();
-        periodCombo = new ComboBox();
-        minuteSpin = new SpinEdit();
+        dailyTab = new TabPage();
+        sundayCheck = new CheckEdit();
+        saturdayCheck = new CheckEdit();
+        fridayCheck = new CheckEdit();
+        thursdayCheck = new CheckEdit();
+        wednesdayCheck = new CheckEdit();
+        tuesdayCheck = new CheckEdit();
+        mondayCheck = new CheckEdit();
+        weeklyTab = new TabPage();
+        dayOfWeekCombo = new ComboBox();
+        weekNumberSpin = new SpinEdit();
         periodLabel = new LabelControl();
         intervalUnitLabel = new LabelControl();
-        advancedTab = new TabPage();
+        monthlyTab = new TabPage();
         dayCombo = new ComboBox();
-        monthCombo = new ComboBox();
-        frequencyBox = new ComboBox();
-        loggingCheck = new CheckEdit();
-        autoStartCheck = new CheckEdit();
+        weekCombo = new ComboBox();
+        dateCombo = new ComboBox();
+        runOnWeekCheck = new CheckEdit();
+        runOnDateCheck = new CheckEdit();
         scheduleGroup = new GroupControl();
-        dailyScheduleCheck = new CheckEdit();
-        allDaysCheck = new CheckEdit();
+        hourlyScheduleCheck = new CheckEdit();
         monthlyScheduleCheck = new CheckEdit();
-        intervalCheck = new CheckEdit();
+        dailyScheduleCheck = new CheckEdit();
+        weeklyScheduleCheck = new CheckEdit();
         ribbonPage = new RibbonPage();
-        folderTextBox = new TextBox();
+        overridePasswordBox = new TextBox();
         overwriteLabel = new Label();
         ((ISupportInitialize)wizard).BeginInit();
         wizard.SuspendLayout();
         selectionPage.SuspendLayout();
         destinationPage.SuspendLayout();
-        ((ISupportInitialize)intervalNumeric).BeginInit();
+        ((ISupportInitialize)oldBackupCountNumeric).BeginInit();
         optionsPage.SuspendLayout();
         ((ISupportInitialize)ftpGroup).BeginInit();
         ftpGroup.SuspendLayout();
         tabControl.SuspendLayout();
-        databaseTab.SuspendLayout();
+        hourlyTab.SuspendLayout();
         ((ISupportInitialize)hourSpin.Properties).BeginInit();
         ((ISupportInitialize)ribbon).BeginInit();
-        ftpTab.SuspendLayout();
-        ((ISupportInitialize)lastDayCheck.Properties).BeginInit();
-        ((ISupportInitialize)compactCheck.Properties).BeginInit();
-        ((ISupportInitialize)hourlyCheck.Properties).BeginInit();
-        ((ISupportInitialize)keepCheck.Properties).BeginInit();
-        ((ISupportInitialize)emailAlertCheck.Properties).BeginInit();
-        ((ISupportInitialize)logCheck.Properties).BeginInit();
-        ((ISupportInitialize)activeCheck.Properties).BeginInit();
-        scheduleTab.SuspendLayout();
-        ((ISupportInitialize)minuteSpin.Properties).BeginInit();
-        advancedTab.SuspendLayout();
-        ((ISupportInitialize)loggingCheck.Properties).BeginInit();
-        ((ISupportInitialize)autoStartCheck.Properties).BeginInit();
+        dailyTab.SuspendLayout();
+        ((ISupportInitialize)sundayCheck.Properties).BeginInit();
+        ((ISupportInitialize)saturdayCheck.Properties).BeginInit();
+        ((ISupportInitialize)fridayCheck.Properties).BeginInit();
+        ((ISupportInitialize)thursdayCheck.Properties).BeginInit();
+        ((ISupportInitialize)wednesdayCheck.Properties).BeginInit();
+        ((ISupportInitialize)tuesdayCheck.Properties).BeginInit();
+        ((ISupportInitialize)mondayCheck.Properties).BeginInit();
+        weeklyTab.SuspendLayout();
+        ((ISupportInitialize)weekNumberSpin.Properties).BeginInit();
+        monthlyTab.SuspendLayout();
+        ((ISupportInitialize)runOnWeekCheck.Properties).BeginInit();
+        ((ISupportInitialize)runOnDateCheck.Properties).BeginInit();
         ((ISupportInitialize)scheduleGroup).BeginInit();
         scheduleGroup.SuspendLayout();
-        ((ISupportInitialize)dailyScheduleCheck.Properties).BeginInit();
-        ((ISupportInitialize)allDaysCheck.Properties).BeginInit();
+        ((ISupportInitialize)hourlyScheduleCheck.Properties).BeginInit();
         ((ISupportInitialize)monthlyScheduleCheck.Properties).BeginInit();
-        ((ISupportInitialize)intervalCheck.Properties).BeginInit();
+        ((ISupportInitialize)dailyScheduleCheck.Properties).BeginInit();
+        ((ISupportInitialize)weeklyScheduleCheck.Properties).BeginInit();
         SuspendLayout();
         // 
         // wizard
@@ -161,33 +161,33 @@ public partial class AddItemForm
         // destinationPage
         // 
         destinationPage.Controls.Add(overwriteLabel);
-        destinationPage.Controls.Add(folderTextBox);
-        destinationPage.Controls.Add(overwriteCheck);
+        destinationPage.Controls.Add(overridePasswordBox);
+        destinationPage.Controls.Add(blankPasswordCheck);
         destinationPage.Controls.Add(scheduleLabel);
-        destinationPage.Controls.Add(testButton);
-        destinationPage.Controls.Add(intervalNumeric);
+        destinationPage.Controls.Add(browseFtpButton);
+        destinationPage.Controls.Add(oldBackupCountNumeric);
         destinationPage.Controls.Add(intervalLabel);
         destinationPage.Controls.Add(ftpPathBox);
         destinationPage.Controls.Add(pathLabel);
-        destinationPage.Controls.Add(compressCheck);
+        destinationPage.Controls.Add(saveToFtpCheck);
         destinationPage.Controls.Add(backupFolderBox);
-        destinationPage.Controls.Add(compressionCheck);
+        destinationPage.Controls.Add(noAttachmentsCheck);
         destinationPage.Controls.Add(browseButton);
-        destinationPage.Controls.Add(encryptCheck);
+        destinationPage.Controls.Add(maintenanceCheck);
         destinationPage.DescriptionText = "";
         destinationPage.Name = ConvertToLookupValue(7886);
         destinationPage.Size = new Size(618, 312);
         destinationPage.Text = ConvertToLookupValue(7920);
         // 
-        // overwriteCheck
+        // blankPasswordCheck
         // 
-        overwriteCheck.AutoSize = true;
-        overwriteCheck.Location = new Point(133, 107);
-        overwriteCheck.Name = ConvertToLookupValue(2508);
-        overwriteCheck.Size = new Size(185, 17);
-        overwriteCheck.TabIndex = 5;
-        overwriteCheck.Text = ConvertToLookupValue(7952);
-        overwriteCheck.UseVisualStyleBackColor = true;
+        blankPasswordCheck.AutoSize = true;
+        blankPasswordCheck.Location = new Point(133, 107);
+        blankPasswordCheck.Name = ConvertToLookupValue(2508);
+        blankPasswordCheck.Size = new Size(185, 17);
+        blankPasswordCheck.TabIndex = 5;
+        blankPasswordCheck.Text = ConvertToLookupValue(7952);
+        blankPasswordCheck.UseVisualStyleBackColor = true;
         // 
         // scheduleLabel
         // 
@@ -198,24 +198,24 @@ public partial class AddItemForm
         scheduleLabel.TabIndex = 27;
         scheduleLabel.Text = ConvertToLookupValue(2076);
         // 
-        // testButton
+        // browseFtpButton
         // 
-        testButton.Location = new Point(576, 156);
-        testButton.Name = ConvertToLookupValue(2338);
-        testButton.Size = new Size(34, 23);
-        testButton.TabIndex = 8;
-        testButton.Text = ConvertToLookupValue(1940);
-        testButton.UseVisualStyleBackColor = true;
-        testButton.Click += OnBrowseFtpClicked;
+        browseFtpButton.Location = new Point(576, 156);
+        browseFtpButton.Name = ConvertToLookupValue(2338);
+        browseFtpButton.Size = new Size(34, 23);
+        browseFtpButton.TabIndex = 8;
+        browseFtpButton.Text = ConvertToLookupValue(1940);
+        browseFtpButton.UseVisualStyleBackColor = true;
+        browseFtpButton.Click += OnBrowseFtpClicked;
         // 
-        // intervalNumeric
+        // oldBackupCountNumeric
         // 
-        intervalNumeric.Location = new Point(133, 184);
-        intervalNumeric.Minimum = new decimal(new int[] { 5, 0, 0, 0 });
-        intervalNumeric.Name = ConvertToLookupValue(2028);
-        intervalNumeric.Size = new Size(68, 21);
-        intervalNumeric.TabIndex = 9;
-        intervalNumeric.Value = new decimal(new int[] { 5, 0, 0, 0 });
+        oldBackupCountNumeric.Location = new Point(133, 184);
+        oldBackupCountNumeric.Minimum = new decimal(new int[] { 5, 0, 0, 0 });
+        oldBackupCountNumeric.Name = ConvertToLookupValue(2028);
+        oldBackupCountNumeric.Size = new Size(68, 21);
+        oldBackupCountNumeric.TabIndex = 9;
+        oldBackupCountNumeric.Value = new decimal(new int[] { 5, 0, 0, 0 });
         // 
         // intervalLabel
         // 
@@ -242,15 +242,15 @@ public partial class AddItemForm
         pathLabel.TabIndex = 22;
         pathLabel.Text = ConvertToLookupValue(2382);
         // 
-        // compressCheck
+        // saveToFtpCheck
         // 
-        compressCheck.AutoSize = true;
-        compressCheck.Location = new Point(133, 84);
-        compressCheck.Name = ConvertToLookupValue(2240);
-        compressCheck.Size = new Size(119, 17);
-        compressCheck.TabIndex = 4;
-        compressCheck.Text = ConvertToLookupValue(2268);
-        compressCheck.UseVisualStyleBackColor = true;
+        saveToFtpCheck.AutoSize = true;
+        saveToFtpCheck.Location = new Point(133, 84);
+        saveToFtpCheck.Name = ConvertToLookupValue(2240);
+        saveToFtpCheck.Size = new Size(119, 17);
+        saveToFtpCheck.TabIndex = 4;
+        saveToFtpCheck.Text = ConvertToLookupValue(2268);
+        saveToFtpCheck.UseVisualStyleBackColor = true;
         // 
         // backupFolderBox
         // 
@@ -259,15 +259,15 @@ public partial class AddItemForm
         backupFolderBox.Size = new Size(442, 21);
         backupFolderBox.TabIndex = 0;
         // 
-        // compressionCheck
+        // noAttachmentsCheck
         // 
-        compressionCheck.AutoSize = true;
-        compressionCheck.Location = new Point(133, 61);
-        compressionCheck.Name = ConvertToLookupValue(2138);
-        compressionCheck.Size = new Size(157, 17);
-        compressionCheck.TabIndex = 3;
-        compressionCheck.Text = ConvertToLookupValue(2184);
-        compressionCheck.UseVisualStyleBackColor = true;
+        noAttachmentsCheck.AutoSize = true;
+        noAttachmentsCheck.Location = new Point(133, 61);
+        noAttachmentsCheck.Name = ConvertToLookupValue(2138);
+        noAttachmentsCheck.Size = new Size(157, 17);
+        noAttachmentsCheck.TabIndex = 3;
+        noAttachmentsCheck.Text = ConvertToLookupValue(2184);
+        noAttachmentsCheck.UseVisualStyleBackColor = true;
         // 
         // browseButton
         // 
@@ -279,15 +279,15 @@ public partial class AddItemForm
         browseButton.UseVisualStyleBackColor = true;
         browseButton.Click += OnBrowseFolderClicked;
         // 
-        // encryptCheck
+        // maintenanceCheck
         // 
-        encryptCheck.AutoSize = true;
-        encryptCheck.Location = new Point(133, 38);
-        encryptCheck.Name = ConvertToLookupValue(1950);
-        encryptCheck.Size = new Size(128, 17);
-        encryptCheck.TabIndex = 2;
-        encryptCheck.Text = ConvertToLookupValue(1986);
-        encryptCheck.UseVisualStyleBackColor = true;
+        maintenanceCheck.AutoSize = true;
+        maintenanceCheck.Location = new Point(133, 38);
+        maintenanceCheck.Name = ConvertToLookupValue(1950);
+        maintenanceCheck.Size = new Size(128, 17);
+        maintenanceCheck.TabIndex = 2;
+        maintenanceCheck.Text = ConvertToLookupValue(1986);
+        maintenanceCheck.UseVisualStyleBackColor = true;
         // 
         // optionsPage
         // 
@@ -310,10 +310,10 @@ public partial class AddItemForm
         // 
         // tabControl
         // 
-        tabControl.Controls.Add(databaseTab);
-        tabControl.Controls.Add(ftpTab);
-        tabControl.Controls.Add(scheduleTab);
-        tabControl.Controls.Add(advancedTab);
+        tabControl.Controls.Add(hourlyTab);
+        tabControl.Controls.Add(dailyTab);
+        tabControl.Controls.Add(weeklyTab);
+        tabControl.Controls.Add(monthlyTab);
         tabControl.Dock = DockStyle.Fill;
         tabControl.Location = new Point(2, 20);
         tabControl.Name = ConvertToLookupValue(6060);
@@ -321,18 +321,18 @@ public partial class AddItemForm
         tabControl.Size = new Size(474, 186);
         tabControl.TabIndex = 0;
         // 
-        // databaseTab
+        // hourlyTab
         // 
-        databaseTab.BackColor = GetDefaultBackColor();
-        databaseTab.Controls.Add(hourSpin);
-        databaseTab.Controls.Add(minuteLabel);
-        databaseTab.Controls.Add(hourLabel);
-        databaseTab.Location = new Point(4, 22);
-        databaseTab.Name = ConvertToLookupValue(8110);
-        databaseTab.Padding = new Padding(3);
-        databaseTab.Size = new Size(466, 160);
-        databaseTab.TabIndex = 0;
-        databaseTab.Text = ConvertToLookupValue(8130);
+        hourlyTab.BackColor = GetDefaultBackColor();
+        hourlyTab.Controls.Add(hourSpin);
+        hourlyTab.Controls.Add(minuteLabel);
+        hourlyTab.Controls.Add(hourLabel);
+        hourlyTab.Location = new Point(4, 22);
+        hourlyTab.Name = ConvertToLookupValue(8110);
+        hourlyTab.Padding = new Padding(3);
+        hourlyTab.Size = new Size(466, 160);
+        hourlyTab.TabIndex = 0;
+        hourlyTab.Text = ConvertToLookupValue(8130);
         // 
         // hourSpin
         // 
@@ -376,116 +376,116 @@ public partial class AddItemForm
         hourLabel.TabIndex = 0;
         hourLabel.Text = ConvertToLookupValue(8288);
         // 
-        // ftpTab
+        // dailyTab
         // 
-        ftpTab.BackColor = GetDefaultBackColor();
-        ftpTab.Controls.Add(lastDayCheck);
-        ftpTab.Controls.Add(compactCheck);
-        ftpTab.Controls.Add(hourlyCheck);
-        ftpTab.Controls.Add(keepCheck);
-        ftpTab.Controls.Add(emailAlertCheck);
-        ftpTab.Controls.Add(logCheck);
-        ftpTab.Controls.Add(activeCheck);
-        ftpTab.Location = new Point(4, 22);
-        ftpTab.Name = ConvertToLookupValue(8302);
-        ftpTab.Padding = new Padding(3);
-        ftpTab.Size = new Size(466, 160);
-        ftpTab.TabIndex = 1;
-        ftpTab.Text = ConvertToLookupValue(8320);
+        dailyTab.BackColor = GetDefaultBackColor();
+        dailyTab.Controls.Add(sundayCheck);
+        dailyTab.Controls.Add(saturdayCheck);
+        dailyTab.Controls.Add(fridayCheck);
+        dailyTab.Controls.Add(thursdayCheck);
+        dailyTab.Controls.Add(wednesdayCheck);
+        dailyTab.Controls.Add(tuesdayCheck);
+        dailyTab.Controls.Add(mondayCheck);
+        dailyTab.Location = new Point(4, 22);
+        dailyTab.Name = ConvertToLookupValue(8302);
+        dailyTab.Padding = new Padding(3);
+        dailyTab.Size = new Size(466, 160);
+        dailyTab.TabIndex = 1;
+        dailyTab.Text = ConvertToLookupValue(8320);
         // 
-        // lastDayCheck
+        // sundayCheck
         // 
-        lastDayCheck.Location = new Point(119, 31);
-        lastDayCheck.Name = ConvertToLookupValue(8334);
-        lastDayCheck.Properties.Caption = ConvertToLookupValue(8356);
-        lastDayCheck.Size = new Size(95, 19);
-        lastDayCheck.TabIndex = 0;
+        sundayCheck.Location = new Point(119, 31);
+        sundayCheck.Name = ConvertToLookupValue(8334);
+        sundayCheck.Properties.Caption = ConvertToLookupValue(8356);
+        sundayCheck.Size = new Size(95, 19);
+        sundayCheck.TabIndex = 0;
         // 
-        // compactCheck
+        // saturdayCheck
         // 
-        compactCheck.Location = new Point(119, 6);
-        compactCheck.Name = ConvertToLookupValue(8372);
-        compactCheck.Properties.Caption = ConvertToLookupValue(8394);
-        compactCheck.Size = new Size(95, 19);
-        compactCheck.TabIndex = 0;
+        saturdayCheck.Location = new Point(119, 6);
+        saturdayCheck.Name = ConvertToLookupValue(8372);
+        saturdayCheck.Properties.Caption = ConvertToLookupValue(8394);
+        saturdayCheck.Size = new Size(95, 19);
+        saturdayCheck.TabIndex = 0;
         // 
-        // hourlyCheck
+        // fridayCheck
         // 
-        hourlyCheck.Location = new Point(6, 106);
-        hourlyCheck.Name = ConvertToLookupValue(8414);
-        hourlyCheck.Properties.Caption = ConvertToLookupValue(8436);
-        hourlyCheck.Size = new Size(95, 19);
-        hourlyCheck.TabIndex = 0;
+        fridayCheck.Location = new Point(6, 106);
+        fridayCheck.Name = ConvertToLookupValue(8414);
+        fridayCheck.Properties.Caption = ConvertToLookupValue(8436);
+        fridayCheck.Size = new Size(95, 19);
+        fridayCheck.TabIndex = 0;
         // 
-        // keepCheck
+        // thursdayCheck
         // 
-        keepCheck.Location = new Point(6, 81);
-        keepCheck.Name = ConvertToLookupValue(8452);
-        keepCheck.Properties.Caption = ConvertToLookupValue(8474);
-        keepCheck.Size = new Size(95, 19);
-        keepCheck.TabIndex = 0;
+        thursdayCheck.Location = new Point(6, 81);
+        thursdayCheck.Name = ConvertToLookupValue(8452);
+        thursdayCheck.Properties.Caption = ConvertToLookupValue(8474);
+        thursdayCheck.Size = new Size(95, 19);
+        thursdayCheck.TabIndex = 0;
         // 
-        // emailAlertCheck
+        // wednesdayCheck
         // 
-        emailAlertCheck.Location = new Point(6, 56);
-        emailAlertCheck.Name = ConvertToLookupValue(8494);
-        emailAlertCheck.Properties.Caption = ConvertToLookupValue(8516);
-        emailAlertCheck.Size = new Size(95, 19);
-        emailAlertCheck.TabIndex = 0;
+        wednesdayCheck.Location = new Point(6, 56);
+        wednesdayCheck.Name = ConvertToLookupValue(8494);
+        wednesdayCheck.Properties.Caption = ConvertToLookupValue(8516);
+        wednesdayCheck.Size = new Size(95, 19);
+        wednesdayCheck.TabIndex = 0;
         // 
-        // logCheck
+        // tuesdayCheck
         // 
-        logCheck.Location = new Point(6, 31);
-        logCheck.Name = ConvertToLookupValue(8538);
-        logCheck.Properties.Caption = ConvertToLookupValue(8562);
-        logCheck.Size = new Size(95, 19);
-        logCheck.TabIndex = 0;
+        tuesdayCheck.Location = new Point(6, 31);
+        tuesdayCheck.Name = ConvertToLookupValue(8538);
+        tuesdayCheck.Properties.Caption = ConvertToLookupValue(8562);
+        tuesdayCheck.Size = new Size(95, 19);
+        tuesdayCheck.TabIndex = 0;
         // 
-        // activeCheck
+        // mondayCheck
         // 
-        activeCheck.Location = new Point(6, 6);
-        activeCheck.MenuManager = ribbon;
-        activeCheck.Name = ConvertToLookupValue(8580);
-        activeCheck.Properties.Caption = ConvertToLookupValue(8602);
-        activeCheck.Size = new Size(95, 19);
-        activeCheck.TabIndex = 0;
+        mondayCheck.Location = new Point(6, 6);
+        mondayCheck.MenuManager = ribbon;
+        mondayCheck.Name = ConvertToLookupValue(8580);
+        mondayCheck.Properties.Caption = ConvertToLookupValue(8602);
+        mondayCheck.Size = new Size(95, 19);
+        mondayCheck.TabIndex = 0;
         // 
-        // scheduleTab
+        // weeklyTab
         // 
-        scheduleTab.BackColor = GetDefaultBackColor();
-        scheduleTab.Controls.Add(periodCombo);
-        scheduleTab.Controls.Add(minuteSpin);
-        scheduleTab.Controls.Add(periodLabel);
-        scheduleTab.Controls.Add(intervalUnitLabel);
-        scheduleTab.Location = new Point(4, 22);
-        scheduleTab.Name = ConvertToLookupValue(8618);
-        scheduleTab.Padding = new Padding(3);
-        scheduleTab.Size = new Size(466, 160);
-        scheduleTab.TabIndex = 2;
-        scheduleTab.Text = ConvertToLookupValue(8638);
+        weeklyTab.BackColor = GetDefaultBackColor();
+        weeklyTab.Controls.Add(dayOfWeekCombo);
+        weeklyTab.Controls.Add(weekNumberSpin);
+        weeklyTab.Controls.Add(periodLabel);
+        weeklyTab.Controls.Add(intervalUnitLabel);
+        weeklyTab.Location = new Point(4, 22);
+        weeklyTab.Name = ConvertToLookupValue(8618);
+        weeklyTab.Padding = new Padding(3);
+        weeklyTab.Size = new Size(466, 160);
+        weeklyTab.TabIndex = 2;
+        weeklyTab.Text = ConvertToLookupValue(8638);
         // 
-        // periodCombo
+        // dayOfWeekCombo
         // 
-        periodCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-        periodCombo.FormattingEnabled = true;
-        periodCombo.Items.AddRange(new object[] { ConvertToLookupValue(8602), ConvertToLookupValue(8562), ConvertToLookupValue(8516), ConvertToLookupValue(8474), ConvertToLookupValue(8436), ConvertToLookupValue(8394), ConvertToLookupValue(8356) });
-        periodCombo.Location = new Point(164, 11);
-        periodCombo.Name = ConvertToLookupValue(8654);
-        periodCombo.Size = new Size(165, 21);
-        periodCombo.TabIndex = 5;
+        dayOfWeekCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+        dayOfWeekCombo.FormattingEnabled = true;
+        dayOfWeekCombo.Items.AddRange(new object[] { ConvertToLookupValue(8602), ConvertToLookupValue(8562), ConvertToLookupValue(8516), ConvertToLookupValue(8474), ConvertToLookupValue(8436), ConvertToLookupValue(8394), ConvertToLookupValue(8356) });
+        dayOfWeekCombo.Location = new Point(164, 11);
+        dayOfWeekCombo.Name = ConvertToLookupValue(8654);
+        dayOfWeekCombo.Size = new Size(165, 21);
+        dayOfWeekCombo.TabIndex = 5;
         // 
-        // minuteSpin
+        // weekNumberSpin
         // 
-        minuteSpin.EditValue = new decimal(new int[] { 1, 0, 0, 0 });
-        minuteSpin.Location = new Point(46, 11);
-        minuteSpin.MenuManager = ribbon;
-        minuteSpin.Name = ConvertToLookupValue(8678);
-        minuteSpin.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
-        minuteSpin.Properties.Mask.EditMask = ConvertToLookupValue(8174);
-        minuteSpin.Properties.MaxValue = new decimal(new int[] { 24, 0, 0, 0 });
-        minuteSpin.Properties.MinValue = new decimal(new int[] { 1, 0, 0, 0 });
-        minuteSpin.Size = new Size(66, 20);
-        minuteSpin.TabIndex = 4;
+        weekNumberSpin.EditValue = new decimal(new int[] { 1, 0, 0, 0 });
+        weekNumberSpin.Location = new Point(46, 11);
+        weekNumberSpin.MenuManager = ribbon;
+        weekNumberSpin.Name = ConvertToLookupValue(8678);
+        weekNumberSpin.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
+        weekNumberSpin.Properties.Mask.EditMask = ConvertToLookupValue(8174);
+        weekNumberSpin.Properties.MaxValue = new decimal(new int[] { 24, 0, 0, 0 });
+        weekNumberSpin.Properties.MinValue = new decimal(new int[] { 1, 0, 0, 0 });
+        weekNumberSpin.Size = new Size(66, 20);
+        weekNumberSpin.TabIndex = 4;
         // 
         // periodLabel
         // 
@@ -503,20 +503,20 @@ public partial class AddItemForm
         intervalUnitLabel.TabIndex = 3;
         intervalUnitLabel.Text = ConvertToLookupValue(8288);
         // 
-        // advancedTab
+        // monthlyTab
         // 
-        advancedTab.BackColor = GetDefaultBackColor();
-        advancedTab.Controls.Add(dayCombo);
-        advancedTab.Controls.Add(monthCombo);
-        advancedTab.Controls.Add(frequencyBox);
-        advancedTab.Controls.Add(loggingCheck);
-        advancedTab.Controls.Add(autoStartCheck);
-        advancedTab.Location = new Point(4, 22);
-        advancedTab.Name = ConvertToLookupValue(8786);
-        advancedTab.Padding = new Padding(3);
-        advancedTab.Size = new Size(466, 160);
-        advancedTab.TabIndex = 3;
-        advancedTab.Text = ConvertToLookupValue(8808);
+        monthlyTab.BackColor = GetDefaultBackColor();
+        monthlyTab.Controls.Add(dayCombo);
+        monthlyTab.Controls.Add(weekCombo);
+        monthlyTab.Controls.Add(dateCombo);
+        monthlyTab.Controls.Add(runOnWeekCheck);
+        monthlyTab.Controls.Add(runOnDateCheck);
+        monthlyTab.Location = new Point(4, 22);
+        monthlyTab.Name = ConvertToLookupValue(8786);
+        monthlyTab.Padding = new Padding(3);
+        monthlyTab.Size = new Size(466, 160);
+        monthlyTab.TabIndex = 3;
+        monthlyTab.Text = ConvertToLookupValue(8808);
         // 
         // dayCombo
         // 
@@ -528,21 +528,21 @@ public partial class AddItemForm
         dayCombo.Size = new Size(127, 21);
         dayCombo.TabIndex = 2;
         // 
-        // monthCombo
+        // weekCombo
         // 
-        monthCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-        monthCombo.FormattingEnabled = true;
-        monthCombo.Items.AddRange(new object[] { ConvertToLookupValue(8864), ConvertToLookupValue(8878), ConvertToLookupValue(8894), ConvertToLookupValue(8908), ConvertToLookupValue(8924) });
-        monthCombo.Location = new Point(67, 45);
-        monthCombo.Name = ConvertToLookupValue(8936);
-        monthCombo.Size = new Size(107, 21);
-        monthCombo.TabIndex = 2;
+        weekCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+        weekCombo.FormattingEnabled = true;
+        weekCombo.Items.AddRange(new object[] { ConvertToLookupValue(8864), ConvertToLookupValue(8878), ConvertToLookupValue(8894), ConvertToLookupValue(8908), ConvertToLookupValue(8924) });
+        weekCombo.Location = new Point(67, 45);
+        weekCombo.Name = ConvertToLookupValue(8936);
+        weekCombo.Size = new Size(107, 21);
+        weekCombo.TabIndex = 2;
         // 
-        // frequencyBox
+        // dateCombo
         // 
-        frequencyBox.DropDownStyle = ComboBoxStyle.DropDownList;
-        frequencyBox.FormattingEnabled = true;
-        frequencyBox.Items.AddRange(new object[]
+        dateCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+        dateCombo.FormattingEnabled = true;
+        dateCombo.Items.AddRange(new object[]
         {
             ConvertToLookupValue(8974), ConvertToLookupValue(8980), ConvertToLookupValue(8986), ConvertToLookupValue(8992), ConvertToLookupValue(8998),
             ConvertToLookupValue(9004), ConvertToLookupValue(9010), ConvertToLookupValue(9016), ConvertToLookupValue(9022), ConvertToLookupValue(9028),
@@ -552,104 +552,104 @@ public partial class AddItemForm
             ConvertToLookupValue(9156), ConvertToLookupValue(9164), ConvertToLookupValue(9172), ConvertToLookupValue(9180), ConvertToLookupValue(9188),
             ConvertToLookupValue(9196)
         });
-        frequencyBox.Location = new Point(99, 11);
-        frequencyBox.Name = ConvertToLookupValue(9204);
-        frequencyBox.Size = new Size(208, 21);
-        frequencyBox.TabIndex = 2;
+        dateCombo.Location = new Point(99, 11);
+        dateCombo.Name = ConvertToLookupValue(9204);
+        dateCombo.Size = new Size(208, 21);
+        dateCombo.TabIndex = 2;
         // 
-        // loggingCheck
+        // runOnWeekCheck
         // 
-        loggingCheck.Location = new Point(6, 45);
-        loggingCheck.Name = ConvertToLookupValue(9244);
-        loggingCheck.Properties.Caption = ConvertToLookupValue(9270);
-        loggingCheck.Properties.CheckStyle = CheckStyles.Radio;
-        loggingCheck.Properties.RadioGroupIndex = 2;
-        loggingCheck.Size = new Size(63, 19);
-        loggingCheck.TabIndex = 1;
-        loggingCheck.TabStop = false;
+        runOnWeekCheck.Location = new Point(6, 45);
+        runOnWeekCheck.Name = ConvertToLookupValue(9244);
+        runOnWeekCheck.Properties.Caption = ConvertToLookupValue(9270);
+        runOnWeekCheck.Properties.CheckStyle = CheckStyles.Radio;
+        runOnWeekCheck.Properties.RadioGroupIndex = 2;
+        runOnWeekCheck.Size = new Size(63, 19);
+        runOnWeekCheck.TabIndex = 1;
+        runOnWeekCheck.TabStop = false;
         // 
-        // autoStartCheck
+        // runOnDateCheck
         // 
-        autoStartCheck.Location = new Point(6, 11);
-        autoStartCheck.Name = ConvertToLookupValue(9286);
-        autoStartCheck.Properties.Caption = ConvertToLookupValue(9312);
-        autoStartCheck.Properties.CheckStyle = CheckStyles.Radio;
-        autoStartCheck.Properties.RadioGroupIndex = 2;
-        autoStartCheck.Size = new Size(87, 19);
-        autoStartCheck.TabIndex = 1;
-        autoStartCheck.TabStop = false;
+        runOnDateCheck.Location = new Point(6, 11);
+        runOnDateCheck.Name = ConvertToLookupValue(9286);
+        runOnDateCheck.Properties.Caption = ConvertToLookupValue(9312);
+        runOnDateCheck.Properties.CheckStyle = CheckStyles.Radio;
+        runOnDateCheck.Properties.RadioGroupIndex = 2;
+        runOnDateCheck.Size = new Size(87, 19);
+        runOnDateCheck.TabIndex = 1;
+        runOnDateCheck.TabStop = false;
         // 
         // scheduleGroup
         // 
-        scheduleGroup.Controls.Add(dailyScheduleCheck);
-        scheduleGroup.Controls.Add(allDaysCheck);
+        scheduleGroup.Controls.Add(hourlyScheduleCheck);
         scheduleGroup.Controls.Add(monthlyScheduleCheck);
-        scheduleGroup.Controls.Add(intervalCheck);
+        scheduleGroup.Controls.Add(dailyScheduleCheck);
+        scheduleGroup.Controls.Add(weeklyScheduleCheck);
         scheduleGroup.Location = new Point(3, 3);
         scheduleGroup.Name = ConvertToLookupValue(9338);
         scheduleGroup.Size = new Size(128, 208);
         scheduleGroup.TabIndex = 1;
         scheduleGroup.Text = ConvertToLookupValue(9368);
         // 
-        // dailyScheduleCheck
+        // hourlyScheduleCheck
         // 
-        dailyScheduleCheck.EditValue = true;
-        dailyScheduleCheck.Location = new Point(5, 28);
-        dailyScheduleCheck.Name = ConvertToLookupValue(9384);
-        dailyScheduleCheck.Properties.Caption = ConvertToLookupValue(8130);
-        dailyScheduleCheck.Properties.CheckStyle = CheckStyles.Radio;
-        dailyScheduleCheck.Properties.RadioGroupIndex = 1;
-        dailyScheduleCheck.Size = new Size(97, 19);
-        dailyScheduleCheck.TabIndex = 0;
-        dailyScheduleCheck.CheckedChanged += ShowDatabaseTab;
-        // 
-        // allDaysCheck
-        // 
-        allDaysCheck.Location = new Point(5, 103);
-        allDaysCheck.Name = ConvertToLookupValue(9404);
-        allDaysCheck.Properties.Caption = ConvertToLookupValue(8808);
-        allDaysCheck.Properties.CheckStyle = CheckStyles.Radio;
-        allDaysCheck.Properties.RadioGroupIndex = 1;
-        allDaysCheck.Size = new Size(97, 19);
-        allDaysCheck.TabIndex = 0;
-        allDaysCheck.TabStop = false;
-        allDaysCheck.CheckedChanged += ShowAdvancedTab;
+        hourlyScheduleCheck.EditValue = true;
+        hourlyScheduleCheck.Location = new Point(5, 28);
+        hourlyScheduleCheck.Name = ConvertToLookupValue(9384);
+        hourlyScheduleCheck.Properties.Caption = ConvertToLookupValue(8130);
+        hourlyScheduleCheck.Properties.CheckStyle = CheckStyles.Radio;
+        hourlyScheduleCheck.Properties.RadioGroupIndex = 1;
+        hourlyScheduleCheck.Size = new Size(97, 19);
+        hourlyScheduleCheck.TabIndex = 0;
+        hourlyScheduleCheck.CheckedChanged += ShowHourlyTab;
         // 
         // monthlyScheduleCheck
         // 
-        monthlyScheduleCheck.Location = new Point(5, 53);
-        monthlyScheduleCheck.Name = ConvertToLookupValue(9426);
-        monthlyScheduleCheck.Properties.Caption = ConvertToLookupValue(8320);
+        monthlyScheduleCheck.Location = new Point(5, 103);
+        monthlyScheduleCheck.Name = ConvertToLookupValue(9404);
+        monthlyScheduleCheck.Properties.Caption = ConvertToLookupValue(8808);
         monthlyScheduleCheck.Properties.CheckStyle = CheckStyles.Radio;
         monthlyScheduleCheck.Properties.RadioGroupIndex = 1;
         monthlyScheduleCheck.Size = new Size(97, 19);
         monthlyScheduleCheck.TabIndex = 0;
         monthlyScheduleCheck.TabStop = false;
-        monthlyScheduleCheck.CheckedChanged += ShowFtpTab;
+        monthlyScheduleCheck.CheckedChanged += ShowMonthlyTab;
         // 
-        // intervalCheck
+        // dailyScheduleCheck
         // 
-        intervalCheck.Location = new Point(5, 78);
-        intervalCheck.Name = ConvertToLookupValue(9444);
-        intervalCheck.Properties.Caption = ConvertToLookupValue(8638);
-        intervalCheck.Properties.CheckStyle = CheckStyles.Radio;
-        intervalCheck.Properties.RadioGroupIndex = 1;
-        intervalCheck.Size = new Size(97, 19);
-        intervalCheck.TabIndex = 0;
-        intervalCheck.TabStop = false;
-        intervalCheck.CheckedChanged += ShowScheduleTab;
+        dailyScheduleCheck.Location = new Point(5, 53);
+        dailyScheduleCheck.Name = ConvertToLookupValue(9426);
+        dailyScheduleCheck.Properties.Caption = ConvertToLookupValue(8320);
+        dailyScheduleCheck.Properties.CheckStyle = CheckStyles.Radio;
+        dailyScheduleCheck.Properties.RadioGroupIndex = 1;
+        dailyScheduleCheck.Size = new Size(97, 19);
+        dailyScheduleCheck.TabIndex = 0;
+        dailyScheduleCheck.TabStop = false;
+        dailyScheduleCheck.CheckedChanged += ShowDailyTab;
+        // 
+        // weeklyScheduleCheck
+        // 
+        weeklyScheduleCheck.Location = new Point(5, 78);
+        weeklyScheduleCheck.Name = ConvertToLookupValue(9444);
+        weeklyScheduleCheck.Properties.Caption = ConvertToLookupValue(8638);
+        weeklyScheduleCheck.Properties.CheckStyle = CheckStyles.Radio;
+        weeklyScheduleCheck.Properties.RadioGroupIndex = 1;
+        weeklyScheduleCheck.Size = new Size(97, 19);
+        weeklyScheduleCheck.TabIndex = 0;
+        weeklyScheduleCheck.TabStop = false;
+        weeklyScheduleCheck.CheckedChanged += ShowWeeklyTab;
         // 
         // ribbonPage
         // 
         ribbonPage.Name = ConvertToLookupValue(9464);
         ribbonPage.Text = ConvertToLookupValue(9464);
         // 
-        // folderTextBox
+        // overridePasswordBox
         // 
-        folderTextBox.Location = new Point(133, 130);
-        folderTextBox.Name = ConvertToLookupValue(2680);
-        folderTextBox.Size = new Size(185, 21);
-        folderTextBox.TabIndex = 6;
+        overridePasswordBox.Location = new Point(133, 130);
+        overridePasswordBox.Name = ConvertToLookupValue(2680);
+        overridePasswordBox.Size = new Size(185, 21);
+        overridePasswordBox.TabIndex = 6;
         // 
         // overwriteLabel
         // 
@@ -681,35 +681,35 @@ public partial class AddItemForm
         selectionPage.PerformLayout();
         destinationPage.ResumeLayout(false);
         destinationPage.PerformLayout();
-        ((ISupportInitialize)intervalNumeric).EndInit();
+        ((ISupportInitialize)oldBackupCountNumeric).EndInit();
         optionsPage.ResumeLayout(false);
         ((ISupportInitialize)ftpGroup).EndInit();
         ftpGroup.ResumeLayout(false);
         tabControl.ResumeLayout(false);
-        databaseTab.ResumeLayout(false);
-        databaseTab.PerformLayout();
+        hourlyTab.ResumeLayout(false);
+        hourlyTab.PerformLayout();
         ((ISupportInitialize)hourSpin.Properties).EndInit();
         ((ISupportInitialize)ribbon).EndInit();
-        ftpTab.ResumeLayout(false);
-        ((ISupportInitialize)lastDayCheck.Properties).EndInit();
-        ((ISupportInitialize)compactCheck.Properties).EndInit();
-        ((ISupportInitialize)hourlyCheck.Properties).EndInit();
-        ((ISupportInitialize)keepCheck.Properties).EndInit();
-        ((ISupportInitialize)emailAlertCheck.Properties).EndInit();
-        ((ISupportInitialize)logCheck.Properties).EndInit();
-        ((ISupportInitialize)activeCheck.Properties).EndInit();
-        scheduleTab.ResumeLayout(false);
-        scheduleTab.PerformLayout();
-        ((ISupportInitialize)minuteSpin.Properties).EndInit();
-        advancedTab.ResumeLayout(false);
-        ((ISupportInitialize)loggingCheck.Properties).EndInit();
-        ((ISupportInitialize)autoStartCheck.Properties).EndInit();
+        dailyTab.ResumeLayout(false);
+        ((ISupportInitialize)sundayCheck.Properties).EndInit();
+        ((ISupportInitialize)saturdayCheck.Properties).EndInit();
+        ((ISupportInitialize)fridayCheck.Properties).EndInit();
+        ((ISupportInitialize)thursdayCheck.Properties).EndInit();
+        ((ISupportInitialize)wednesdayCheck.Properties).EndInit();
+        ((ISupportInitialize)tuesdayCheck.Properties).EndInit();
+        ((ISupportInitialize)mondayCheck.Properties).EndInit();
+        weeklyTab.ResumeLayout(false);
+        weeklyTab.PerformLayout();
+        ((ISupportInitialize)weekNumberSpin.Properties).EndInit();
+        monthlyTab.ResumeLayout(false);
+        ((ISupportInitialize)runOnWeekCheck.Properties).EndInit();
+        ((ISupportInitialize)runOnDateCheck.Properties).EndInit();
         ((ISupportInitialize)scheduleGroup).EndInit();
         scheduleGroup.ResumeLayout(false);
-        ((ISupportInitialize)dailyScheduleCheck.Properties).EndInit();
-        ((ISupportInitialize)allDaysCheck.Properties).EndInit();
+        ((ISupportInitialize)hourlyScheduleCheck.Properties).EndInit();
         ((ISupportInitialize)monthlyScheduleCheck.Properties).EndInit();
-        ((ISupportInitialize)intervalCheck.Properties).EndInit();
+        ((ISupportInitialize)dailyScheduleCheck.Properties).EndInit();
+        ((ISupportInitialize)weeklyScheduleCheck.Properties).EndInit();
         ResumeLayout(false);
         PerformLayout();
     }

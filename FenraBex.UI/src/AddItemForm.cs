@@ -19,52 +19,52 @@ public partial class AddItemForm : DevExpress.XtraBars.Ribbon.RibbonForm
    private ComboBox databaseCombo;
    private DevExpress.XtraWizard.WizardPage destinationPage;
    private Label scheduleLabel;
-   private Button testButton;
-   private NumericUpDown intervalNumeric;
+   private Button browseFtpButton;
+   private NumericUpDown oldBackupCountNumeric;
    private Label intervalLabel;
    private TextBox ftpPathBox;
    private Label pathLabel;
-   private CheckBox compressCheck;
+   private CheckBox saveToFtpCheck;
    private TextBox backupFolderBox;
-   private CheckBox compressionCheck;
+   private CheckBox noAttachmentsCheck;
    private Button browseButton;
-   private CheckBox encryptCheck;
+   private CheckBox maintenanceCheck;
    private DevExpress.XtraWizard.WizardPage optionsPage;
    private DevExpress.XtraEditors.GroupControl scheduleGroup;
-   private DevExpress.XtraEditors.CheckEdit dailyScheduleCheck;
-   private DevExpress.XtraEditors.CheckEdit allDaysCheck;
+   private DevExpress.XtraEditors.CheckEdit hourlyScheduleCheck;
    private DevExpress.XtraEditors.CheckEdit monthlyScheduleCheck;
-   private DevExpress.XtraEditors.CheckEdit intervalCheck;
+   private DevExpress.XtraEditors.CheckEdit dailyScheduleCheck;
+   private DevExpress.XtraEditors.CheckEdit weeklyScheduleCheck;
    private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
    private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage;
    private DevExpress.XtraEditors.GroupControl ftpGroup;
    private TablessControl tabControl;
-   private TabPage databaseTab;
-   private TabPage ftpTab;
-   private TabPage scheduleTab;
-   private TabPage advancedTab;
+   private TabPage hourlyTab;
+   private TabPage dailyTab;
+   private TabPage weeklyTab;
+   private TabPage monthlyTab;
    private DevExpress.XtraEditors.SpinEdit hourSpin;
    private DevExpress.XtraEditors.LabelControl hourLabel;
    private DevExpress.XtraEditors.LabelControl minuteLabel;
-   private DevExpress.XtraEditors.CheckEdit lastDayCheck;
-   private DevExpress.XtraEditors.CheckEdit compactCheck;
-   private DevExpress.XtraEditors.CheckEdit hourlyCheck;
-   private DevExpress.XtraEditors.CheckEdit keepCheck;
-   private DevExpress.XtraEditors.CheckEdit emailAlertCheck;
-   private DevExpress.XtraEditors.CheckEdit logCheck;
-   private DevExpress.XtraEditors.CheckEdit activeCheck;
-   private ComboBox periodCombo;
-   private DevExpress.XtraEditors.SpinEdit minuteSpin;
+   private DevExpress.XtraEditors.CheckEdit sundayCheck;
+   private DevExpress.XtraEditors.CheckEdit saturdayCheck;
+   private DevExpress.XtraEditors.CheckEdit fridayCheck;
+   private DevExpress.XtraEditors.CheckEdit thursdayCheck;
+   private DevExpress.XtraEditors.CheckEdit wednesdayCheck;
+   private DevExpress.XtraEditors.CheckEdit tuesdayCheck;
+   private DevExpress.XtraEditors.CheckEdit mondayCheck;
+   private ComboBox dayOfWeekCombo;
+   private DevExpress.XtraEditors.SpinEdit weekNumberSpin;
    private DevExpress.XtraEditors.LabelControl periodLabel;
    private DevExpress.XtraEditors.LabelControl intervalUnitLabel;
    private ComboBox dayCombo;
-   private ComboBox monthCombo;
-   private ComboBox frequencyBox;
-   private DevExpress.XtraEditors.CheckEdit loggingCheck;
-   private DevExpress.XtraEditors.CheckEdit autoStartCheck;
-   private CheckBox overwriteCheck;
+   private ComboBox weekCombo;
+   private ComboBox dateCombo;
+   private DevExpress.XtraEditors.CheckEdit runOnWeekCheck;
+   private DevExpress.XtraEditors.CheckEdit runOnDateCheck;
+   private CheckBox blankPasswordCheck;
    private Label overwriteLabel;
-   private TextBox folderTextBox;
+   private TextBox overridePasswordBox;
 
    public FenraBex.Config.DatabaseOptions DatabaseOptions
    {
@@ -90,7 +90,7 @@ public partial class AddItemForm : DevExpress.XtraBars.Ribbon.RibbonForm
       LoadDatabaseNames();
       // Both combos start at their first entry. The saved schedule values written later replace
       // this.
-      SetSelectedIndex(periodCombo, 0);
+      SetSelectedIndex(dayOfWeekCombo, 0);
       SetSelectedIndex(dayCombo, 0);
       PopulateScheduleFields();
 
@@ -112,14 +112,14 @@ public partial class AddItemForm : DevExpress.XtraBars.Ribbon.RibbonForm
 
       SetControlText(databaseCombo, GetDatabaseName(DatabaseOptions));
       SetControlText(backupFolderBox, GetBackupFolderPath(DatabaseOptions));
-      SetCheckBoxChecked(encryptCheck, GetDoMaintenance(DatabaseOptions));
+      SetCheckBoxChecked(maintenanceCheck, GetDoMaintenance(DatabaseOptions));
       // NumericUpDown takes a decimal, so the stored count is converted first.
-      SetNumericValue(intervalNumeric, ToDecimal(GetOldBackupCount(DatabaseOptions)));
-      SetCheckBoxChecked(compressionCheck, GetDoNotIncludeAttachments(DatabaseOptions));
-      SetCheckBoxChecked(compressCheck, GetSaveToFtp(DatabaseOptions));
-      SetCheckBoxChecked(overwriteCheck, GetUseBlankPassword(DatabaseOptions));
+      SetNumericValue(oldBackupCountNumeric, ToDecimal(GetOldBackupCount(DatabaseOptions)));
+      SetCheckBoxChecked(noAttachmentsCheck, GetDoNotIncludeAttachments(DatabaseOptions));
+      SetCheckBoxChecked(saveToFtpCheck, GetSaveToFtp(DatabaseOptions));
+      SetCheckBoxChecked(blankPasswordCheck, GetUseBlankPassword(DatabaseOptions));
       SetControlText(ftpPathBox, GetFtpFolderPath(DatabaseOptions));
-      SetControlText(folderTextBox, GetOverridePassword(DatabaseOptions));
+      SetControlText(overridePasswordBox, GetOverridePassword(DatabaseOptions));
 
       ScheduleSettings schedule = (ScheduleSettings)GetScheduleSettings(DatabaseOptions);
 
@@ -127,58 +127,58 @@ public partial class AddItemForm : DevExpress.XtraBars.Ribbon.RibbonForm
       {
          case ScheduleType.Hourly:
          {
-            SetCheckEditChecked(dailyScheduleCheck, true);
+            SetCheckEditChecked(hourlyScheduleCheck, true);
             break;
          }
 
          case ScheduleType.Daily:
          {
-            SetCheckEditChecked(monthlyScheduleCheck, true);
+            SetCheckEditChecked(dailyScheduleCheck, true);
             break;
          }
 
          case ScheduleType.Weekly:
          {
-            SetCheckEditChecked(intervalCheck, true);
+            SetCheckEditChecked(weeklyScheduleCheck, true);
             break;
          }
 
          case ScheduleType.Monthly:
          {
-            SetCheckEditChecked(allDaysCheck, true);
+            SetCheckEditChecked(monthlyScheduleCheck, true);
             break;
          }
       }
 
       // Every sub-schedule is loaded whatever the saved type, so each tab shows its stored values.
       SetSpinValue(hourSpin, GetHourlyFrequency(GetHourlyScheduleSettings(schedule)));
-      SetCheckEditChecked(activeCheck, GetMonday(GetDailyScheduleSettings(schedule)));
-      SetCheckEditChecked(logCheck, GetTuesday(GetDailyScheduleSettings(schedule)));
-      SetCheckEditChecked(emailAlertCheck, GetWednesday(GetDailyScheduleSettings(schedule)));
-      SetCheckEditChecked(keepCheck, GetThursday(GetDailyScheduleSettings(schedule)));
-      SetCheckEditChecked(hourlyCheck, GetFriday(GetDailyScheduleSettings(schedule)));
-      SetCheckEditChecked(compactCheck, GetSaturday(GetDailyScheduleSettings(schedule)));
-      SetCheckEditChecked(lastDayCheck, GetSunday(GetDailyScheduleSettings(schedule)));
-      SetSpinValue(minuteSpin, GetWeeklyWeekNumber(GetWeeklyScheduleSettings(schedule)));
-      SetSelectedIndex(periodCombo, GetDayOfWeekNumber(GetWeeklyScheduleSettings(schedule)));
-      SetCheckEditChecked(autoStartCheck, GetRunOnDate(GetMonthlyScheduleSettings(schedule)));
-      SetCheckEditChecked(loggingCheck, GetRunOnWeek(GetMonthlyScheduleSettings(schedule)));
-      SetSelectedIndex(frequencyBox, GetDateNumber(GetMonthlyScheduleSettings(schedule)));
-      SetSelectedIndex(monthCombo, GetMonthlyWeekNumber(GetMonthlyScheduleSettings(schedule)));
+      SetCheckEditChecked(mondayCheck, GetMonday(GetDailyScheduleSettings(schedule)));
+      SetCheckEditChecked(tuesdayCheck, GetTuesday(GetDailyScheduleSettings(schedule)));
+      SetCheckEditChecked(wednesdayCheck, GetWednesday(GetDailyScheduleSettings(schedule)));
+      SetCheckEditChecked(thursdayCheck, GetThursday(GetDailyScheduleSettings(schedule)));
+      SetCheckEditChecked(fridayCheck, GetFriday(GetDailyScheduleSettings(schedule)));
+      SetCheckEditChecked(saturdayCheck, GetSaturday(GetDailyScheduleSettings(schedule)));
+      SetCheckEditChecked(sundayCheck, GetSunday(GetDailyScheduleSettings(schedule)));
+      SetSpinValue(weekNumberSpin, GetWeeklyWeekNumber(GetWeeklyScheduleSettings(schedule)));
+      SetSelectedIndex(dayOfWeekCombo, GetDayOfWeekNumber(GetWeeklyScheduleSettings(schedule)));
+      SetCheckEditChecked(runOnDateCheck, GetRunOnDate(GetMonthlyScheduleSettings(schedule)));
+      SetCheckEditChecked(runOnWeekCheck, GetRunOnWeek(GetMonthlyScheduleSettings(schedule)));
+      SetSelectedIndex(dateCombo, GetDateNumber(GetMonthlyScheduleSettings(schedule)));
+      SetSelectedIndex(weekCombo, GetMonthlyWeekNumber(GetMonthlyScheduleSettings(schedule)));
       SetSelectedIndex(dayCombo, GetDayNumber(GetMonthlyScheduleSettings(schedule)));
 
-      // For sync databases the daily option keeps its state and stays enabled. All other jobs go
+      // For sync databases the hourly option keeps its state and stays enabled. All other jobs go
       // on below.
       if (GetDatabaseIsSync(DatabaseOptions))
       {
          return;
       }
 
-      SetControlEnabled(dailyScheduleCheck, false);
+      SetControlEnabled(hourlyScheduleCheck, false);
 
-      if (GetCheckEditChecked(dailyScheduleCheck))
+      if (GetCheckEditChecked(hourlyScheduleCheck))
       {
-         SetCheckEditChecked(monthlyScheduleCheck, true);
+         SetCheckEditChecked(dailyScheduleCheck, true);
       }
    }
 
@@ -197,24 +197,24 @@ public partial class AddItemForm : DevExpress.XtraBars.Ribbon.RibbonForm
     }
    }
 
-   private void ShowDatabaseTab(object sender, EventArgs e)
+   private void ShowHourlyTab(object sender, EventArgs e)
    {
-      SetSelectedTab(tabControl, databaseTab);
+      SetSelectedTab(tabControl, hourlyTab);
    }
 
-   private void ShowFtpTab(object sender, EventArgs e)
+   private void ShowDailyTab(object sender, EventArgs e)
    {
-      SetSelectedTab(tabControl, ftpTab);
+      SetSelectedTab(tabControl, dailyTab);
    }
 
-   private void ShowScheduleTab(object sender, EventArgs e)
+   private void ShowWeeklyTab(object sender, EventArgs e)
    {
-      SetSelectedTab(tabControl, scheduleTab);
+      SetSelectedTab(tabControl, weeklyTab);
    }
 
-   private void ShowAdvancedTab(object sender, EventArgs e)
+   private void ShowMonthlyTab(object sender, EventArgs e)
    {
-      SetSelectedTab(tabControl, advancedTab);
+      SetSelectedTab(tabControl, monthlyTab);
    }
 
    /// <summary>

@@ -49,26 +49,26 @@ namespace FenraBex.Tests
                 Press(form, "Next >");
                 Assert.True(Showing(form, "destinationPage"));
                 Get<TextBox>(form, "backupFolderBox").Text = "/srv/sales";
-                Get<CheckBox>(form, "encryptCheck").Checked = false;
-                Get<NumericUpDown>(form, "intervalNumeric").Value = 7;
-                Get<CheckBox>(form, "compressionCheck").Checked = true;
-                Get<CheckBox>(form, "compressCheck").Checked = true;
+                Get<CheckBox>(form, "maintenanceCheck").Checked = false;
+                Get<NumericUpDown>(form, "oldBackupCountNumeric").Value = 7;
+                Get<CheckBox>(form, "noAttachmentsCheck").Checked = true;
+                Get<CheckBox>(form, "saveToFtpCheck").Checked = true;
                 Get<TextBox>(form, "ftpPathBox").Text = "/remote";
-                Get<CheckBox>(form, "overwriteCheck").Checked = true;
-                Get<TextBox>(form, "folderTextBox").Text = "pw";
+                Get<CheckBox>(form, "blankPasswordCheck").Checked = true;
+                Get<TextBox>(form, "overridePasswordBox").Text = "pw";
                 Press(form, "Next >");
                 Assert.True(Showing(form, "optionsPage"));
                 Assert.False(Ui.Field<WizardControl>(form, "wizard").Controls.OfType<Button>().Single(b => b.Text == "Next >").Enabled);
-                Ui.Click(Get<CheckEdit>(form, "activeCheck"));
-                Ui.Click(Get<CheckEdit>(form, "lastDayCheck"));
-                Ui.Click(Get<CheckEdit>(form, "allDaysCheck"));
-                Ui.Click(Get<CheckEdit>(form, "loggingCheck"));
-                Get<ComboBox>(form, "frequencyBox").SelectedIndex = 9;
-                Get<ComboBox>(form, "monthCombo").SelectedIndex = 2;
+                Ui.Click(Get<CheckEdit>(form, "mondayCheck"));
+                Ui.Click(Get<CheckEdit>(form, "sundayCheck"));
+                Ui.Click(Get<CheckEdit>(form, "monthlyScheduleCheck"));
+                Ui.Click(Get<CheckEdit>(form, "runOnWeekCheck"));
+                Get<ComboBox>(form, "dateCombo").SelectedIndex = 9;
+                Get<ComboBox>(form, "weekCombo").SelectedIndex = 2;
                 Get<ComboBox>(form, "dayCombo").SelectedIndex = 5;
-                Ui.Click(Get<CheckEdit>(form, "intervalCheck"));
-                Get<SpinEdit>(form, "minuteSpin").Value = 2;
-                Get<ComboBox>(form, "periodCombo").SelectedIndex = 4;
+                Ui.Click(Get<CheckEdit>(form, "weeklyScheduleCheck"));
+                Get<SpinEdit>(form, "weekNumberSpin").Value = 2;
+                Get<ComboBox>(form, "dayOfWeekCombo").SelectedIndex = 4;
                 Get<SpinEdit>(form, "hourSpin").Value = 3;
                 Press(form, "Finish");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -92,12 +92,12 @@ namespace FenraBex.Tests
             {
                 Assert.Equal(pads[1], Get<ComboBox>(form, "databaseCombo").Text);
                 Assert.Equal("/remote", Get<TextBox>(form, "ftpPathBox").Text);
-                Assert.True(Get<CheckEdit>(form, "intervalCheck").Checked);
-                Assert.True(Get<CheckEdit>(form, "lastDayCheck").Checked);
-                Assert.False(Get<CheckEdit>(form, "activeCheck").Checked);
-                Assert.Equal(4, Get<ComboBox>(form, "periodCombo").SelectedIndex);
-                Assert.True(Get<CheckEdit>(form, "loggingCheck").Checked);
-                Assert.False(Get<CheckEdit>(form, "autoStartCheck").Checked);
+                Assert.True(Get<CheckEdit>(form, "weeklyScheduleCheck").Checked);
+                Assert.True(Get<CheckEdit>(form, "sundayCheck").Checked);
+                Assert.False(Get<CheckEdit>(form, "mondayCheck").Checked);
+                Assert.Equal(4, Get<ComboBox>(form, "dayOfWeekCombo").SelectedIndex);
+                Assert.True(Get<CheckEdit>(form, "runOnWeekCheck").Checked);
+                Assert.False(Get<CheckEdit>(form, "runOnDateCheck").Checked);
                 Assert.Equal(5, Get<ComboBox>(form, "dayCombo").SelectedIndex);
             }
         }
@@ -115,7 +115,7 @@ namespace FenraBex.Tests
                 Get<ComboBox>(form, "databaseCombo").SelectedIndex = 0;
                 Press(form, "Finish");
                 Get<TextBox>(form, "backupFolderBox").Text = "/srv/sales";
-                Get<CheckBox>(form, "compressCheck").Checked = true;
+                Get<CheckBox>(form, "saveToFtpCheck").Checked = true;
                 Get<TextBox>(form, "ftpPathBox").Text = "  ";
                 Press(form, "Finish");
 
@@ -134,8 +134,8 @@ namespace FenraBex.Tests
             using (Windows windows = new Windows())
             using (AddItemForm form = Open(options))
             {
-                Assert.True(Get<CheckEdit>(form, "dailyScheduleCheck").Checked);
-                Assert.True(Get<CheckEdit>(form, "dailyScheduleCheck").Enabled);
+                Assert.True(Get<CheckEdit>(form, "hourlyScheduleCheck").Checked);
+                Assert.True(Get<CheckEdit>(form, "hourlyScheduleCheck").Enabled);
                 Press(form, "Next >");
                 Assert.True(Showing(form, "optionsPage"));
                 Press(form, "< Back");
@@ -157,22 +157,22 @@ namespace FenraBex.Tests
             using (AddItemForm form = Open(options))
             {
                 TabControl tabs = Get<TabControl>(form, "tabControl");
-                string[] radios = { "monthlyScheduleCheck", "intervalCheck", "allDaysCheck" };
-                Assert.False(Get<CheckEdit>(form, "dailyScheduleCheck").Enabled);
-                Assert.True(Get<CheckEdit>(form, "monthlyScheduleCheck").Checked);
-                Assert.Same(Get<TabPage>(form, "ftpTab"), tabs.SelectedTab);
+                string[] radios = { "dailyScheduleCheck", "weeklyScheduleCheck", "monthlyScheduleCheck" };
+                Assert.False(Get<CheckEdit>(form, "hourlyScheduleCheck").Enabled);
+                Assert.True(Get<CheckEdit>(form, "dailyScheduleCheck").Checked);
+                Assert.Same(Get<TabPage>(form, "dailyTab"), tabs.SelectedTab);
 
                 Press(form, "Next >");
                 Press(form, "Next >");
-                foreach (var pick in new[] { "intervalCheck:scheduleTab", "allDaysCheck:advancedTab", "monthlyScheduleCheck:ftpTab" })
+                foreach (var pick in new[] { "weeklyScheduleCheck:weeklyTab", "monthlyScheduleCheck:monthlyTab", "dailyScheduleCheck:dailyTab" })
                 {
                     string radio = pick.Split(':')[0];
                     Ui.Click(Get<CheckEdit>(form, radio));
                     Assert.Same(Get<TabPage>(form, pick.Split(':')[1]), tabs.SelectedTab);
                     Assert.Equal(new[] { radio }, radios.Where(r => Get<CheckEdit>(form, r).Checked));
                 }
-                Ui.Click(Get<CheckEdit>(form, "monthlyScheduleCheck"));
-                Assert.True(Get<CheckEdit>(form, "monthlyScheduleCheck").Checked);
+                Ui.Click(Get<CheckEdit>(form, "dailyScheduleCheck"));
+                Assert.True(Get<CheckEdit>(form, "dailyScheduleCheck").Checked);
             }
         }
     }

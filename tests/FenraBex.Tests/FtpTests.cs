@@ -118,13 +118,13 @@ namespace FenraBex.Tests
                 wizard.Show();
                 Application.DoEvents();
                 AddItemFormTests.Press(wizard, "Next >");
-                Ui.Click(Ui.Field<Button>(wizard, "testButton"));
+                Ui.Click(Ui.Field<Button>(wizard, "browseFtpButton"));
                 Assert.Equal("/zeta", preselected);
                 Assert.Equal("/zeta", Ui.Field<TextBox>(wizard, "ftpPathBox").Text);
                 Assert.Empty(windows.Messages);
 
                 wizard.FTPOptions = Options(StoredWrong);
-                Ui.Click(Ui.Field<Button>(wizard, "testButton"));
+                Ui.Click(Ui.Field<Button>(wizard, "browseFtpButton"));
                 Assert.Single(windows.Messages);
                 Assert.Null(preselected);
                 Assert.Equal("/zeta", Ui.Field<TextBox>(wizard, "ftpPathBox").Text);
