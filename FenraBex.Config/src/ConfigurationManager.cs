@@ -53,8 +53,7 @@ namespace FenraBex.Config
                         }
                     }
 
-                    var loadedConfig = JsonConvert.DeserializeObject<ConfigurationItem>(jsonString);
-                    return loadedConfig;
+                    return JsonConvert.DeserializeObject<ConfigurationItem>(jsonString);
                 }
                 // Null means no file was found; callers must handle it before reading settings.
                 return null;

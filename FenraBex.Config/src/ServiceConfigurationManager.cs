@@ -55,8 +55,7 @@ namespace FenraBex.Config
                     }
 
                     // Deserializing an empty file yields null as well, the same as a missing one.
-                    var loadedConfig = JsonConvert.DeserializeObject<ServiceConfigurationItem>(jsonString);
-                    return loadedConfig;
+                    return JsonConvert.DeserializeObject<ServiceConfigurationItem>(jsonString);
                 }
                 return null;
             }

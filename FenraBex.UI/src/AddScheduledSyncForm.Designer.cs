@@ -15,7 +15,7 @@ namespace FenraBex.UI
 
         private static string GetResourceString(int id)
         {
-            return (string)global::Strings.StringTable.DE4DlaO68X(id);
+            return global::Strings.StringTable.DE4DlaO68X(id);
         }
 
         private void InitializeComponent()

@@ -31,8 +31,7 @@ namespace FenraBex.UI
             cbDatabaseName.Items.Clear();
 
             while (dr.Read()) {
-                object r = dr.GetValue(0);
-                cbDatabaseName.Items.Add(r.ToString());
+                cbDatabaseName.Items.Add(dr.GetValue(0).ToString());
             }
 
             // Must follow filling the list, since a drop-down list only selects listed names.

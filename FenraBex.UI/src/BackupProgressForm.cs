@@ -128,13 +128,12 @@ namespace FenraBex.UI
                             pkg.Password = new SimpleAES().DecryptString(FTPOptions.Password);
                             pkg.FTPPort = FTPOptions.Port;
                             pkg.ServerFolder = DatabaseOptions.FTPFolderPath;
-                            // 1000 * 30 = 30000.
                             pkg.FTPTimeout = 1000 * 30;
                             pkg.LocalFilename = backupFName;
                             FTP.FTPManager man = new FTP.FTPManager(pkg);
                             man.UploadFile();
 
-                            FTP.FTPFiles flist = (FTP.FTPFiles)man.GetFiles();
+                            FTP.FTPFiles flist = man.GetFiles();
 
                             if (flist.IsError == false)
                             {
@@ -190,8 +189,8 @@ namespace FenraBex.UI
                         // earlier messages print the full default double text.
                         AppendUICode(@"Backup Process has Finished and Disconnected from Database!" + "Time Taken: " + elapsedMinutes.ToString(@"00.00") + @" Minutes");
 
-                        // Invoke the closing routine.
-                        this.Invoke(new MethodInvoker(Form_Closing));
+                        // Show the completion notice.
+                        this.Invoke(new MethodInvoker(BackupSuccess));
                     }
                     else
                     {
@@ -286,7 +285,7 @@ namespace FenraBex.UI
                 AppendUICode(@"Purging sync logs...");
                 AppendUICode(act.PurgeSyncLogs());
                 AppendUICode(@"Purging event logs...");
-                AppendUICode(act.PurgeEventogs());
+                AppendUICode(act.PurgeEventLogs());
                 AppendUICode(@"Reindexing database...");
                 AppendUICode(act.ReindexDatabase());
             }
@@ -324,7 +323,7 @@ namespace FenraBex.UI
             }
         }
 
-        private void Form_Closing()
+        private void BackupSuccess()
         {
             MessageBox.Show("Backup has been generated for " + DatabaseOptions.DatabaseName, @"Notice", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }

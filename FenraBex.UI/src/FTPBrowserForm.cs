@@ -68,16 +68,16 @@ namespace FenraBex.UI
             {
                 // The root is added before connecting, so "/" still shows when the listing fails
                 // or is empty.
-                TreeNode treeNode = (TreeNode)treeView.Nodes.Add("/", "/");
-                FTPPackage fTPPackage = new FTPPackage();
-                fTPPackage.ServerAddress = FTPOptions.Hostname;
-                fTPPackage.Username = FTPOptions.Username;
+                TreeNode rootNode = treeView.Nodes.Add("/", "/");
+                FTPPackage ftpPackage = new FTPPackage();
+                ftpPackage.ServerAddress = FTPOptions.Hostname;
+                ftpPackage.Username = FTPOptions.Username;
                 // The stored password is encrypted and is decrypted only for this connection.
-                fTPPackage.Password = new SimpleAES().DecryptString(FTPOptions.Password);
-                fTPPackage.FTPPort = FTPOptions.Port;
-                fTPPackage.ServerFolder = "/";
-                fTPPackage.FTPTimeout = 30000;
-                FTPFiles folders = new FTPManager(fTPPackage).GetFolders();
+                ftpPackage.Password = new SimpleAES().DecryptString(FTPOptions.Password);
+                ftpPackage.FTPPort = FTPOptions.Port;
+                ftpPackage.ServerFolder = "/";
+                ftpPackage.FTPTimeout = 30000;
+                FTPFiles folders = new FTPManager(ftpPackage).GetFolders();
                 if (folders.IsError)
                 {
                     MessageBox.Show(folders.ErrorMessage, "Oops..", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -88,23 +88,23 @@ namespace FenraBex.UI
                     {
                         return x.Name.CompareTo(y.Name);
                     });
-                    foreach (FtpListItem fileList in folders.FileList)
+                    foreach (FtpListItem folder in folders.FileList)
                     {
                         // The node key is the full path, which OK returns and preselection matches
                         // against; the text is just the short name.
-                        treeNode.Nodes.Add(fileList.FullName, fileList.Name);
+                        rootNode.Nodes.Add(folder.FullName, folder.Name);
                     }
                 }
-                treeNode.Expand();
+                rootNode.Expand();
                 if (!string.IsNullOrEmpty(SelectedFolder))
                 {
                     if (SelectedFolder.Trim() == "/")
                     {
-                        treeView.SelectedNode = treeNode;
+                        treeView.SelectedNode = rootNode;
                     }
                     else
                     {
-                        foreach (TreeNode current in treeNode.Nodes)
+                        foreach (TreeNode current in rootNode.Nodes)
                         {
                             // Matching ignores case and checks only top-level folders, so a deeper
                             // stored path selects nothing.
@@ -128,7 +128,7 @@ namespace FenraBex.UI
 
         private void okButton_Click(object sender, EventArgs e)
         {
-            SelectedFolder = (string)treeView.SelectedNode.Name;
+            SelectedFolder = treeView.SelectedNode.Name;
             // Setting DialogResult closes the modal dialog.
             DialogResult = DialogResult.OK;
         }

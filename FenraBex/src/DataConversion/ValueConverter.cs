@@ -32,27 +32,27 @@ namespace DataConversion
         /// </summary>
         public static DateTimeReturn ToDateTimeReturn(object o)
         {
-            DateTimeReturn script_type_instance;
-            script_type_instance = new DateTimeReturn();
-            script_type_instance.DateTimeValue = new System.DateTime(1980, 1, 1);
-            script_type_instance.IsValidDateTime = false;
+            DateTimeReturn result;
+            result = new DateTimeReturn();
+            result.DateTimeValue = new System.DateTime(1980, 1, 1);
+            result.IsValidDateTime = false;
             if (((o == null) 
                         || (o == DBNull.Value)))
             {
-                return script_type_instance;
+                return result;
             }
             try
             {
                 // Parsing is exact: both the format and the culture come from the string table, so
                 // the text must match that pattern fully. Any exception leaves the fallback date
                 // in place, and IsValidDateTime is only set once the parse has succeeded.
-                script_type_instance.DateTimeValue = DataConversion.ValueConverter.ParseDateExact(o.ToString(), DataConversion.ValueConverter.LookupString(1674), DataConversion.ValueConverter.GetCulture(DataConversion.ValueConverter.LookupString(1716)));
-                script_type_instance.IsValidDateTime = true;
-                return script_type_instance;
+                result.DateTimeValue = DataConversion.ValueConverter.ParseDateExact(o.ToString(), DataConversion.ValueConverter.LookupString(1674), DataConversion.ValueConverter.GetCulture(DataConversion.ValueConverter.LookupString(1716)));
+                result.IsValidDateTime = true;
+                return result;
             }
             catch
             {
-                return script_type_instance;
+                return result;
             }
         }
         #endregion
@@ -313,24 +313,24 @@ namespace DataConversion
         /// </summary>
         public static DateTimeReturn ToDateTimeWithDefault(object o)
         {
-            DateTimeReturn script_type_instance;
-            script_type_instance = new DateTimeReturn();
-            script_type_instance.DateTimeValue = new System.DateTime(1980, 1, 1);
-            script_type_instance.IsValidDateTime = false;
+            DateTimeReturn result;
+            result = new DateTimeReturn();
+            result.DateTimeValue = new System.DateTime(1980, 1, 1);
+            result.IsValidDateTime = false;
             if (((o == null) 
                         || (o == DBNull.Value)))
             {
-                return script_type_instance;
+                return result;
             }
             try
             {
-                script_type_instance.DateTimeValue = DataConversion.ValueConverter.ParseDateTime(o.ToString());
-                script_type_instance.IsValidDateTime = true;
-                return script_type_instance;
+                result.DateTimeValue = DataConversion.ValueConverter.ParseDateTime(o.ToString());
+                result.IsValidDateTime = true;
+                return result;
             }
             catch
             {
-                return script_type_instance;
+                return result;
             }
         }
 
@@ -339,9 +339,7 @@ namespace DataConversion
         /// </summary>
         public static int ToInt32(object o)
         {
-            int p;
-            p = 0;
-            return DataConversion.ValueConverter.ToInt32Fallback(o, p);
+            return DataConversion.ValueConverter.ToInt32Fallback(o, 0);
         }
 
         /// <summary>
@@ -417,7 +415,7 @@ namespace DataConversion
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LookupString(int o)
         {
-            return ((object)(StringResources.MessageTable.wuNls9abBo(o)));
+            return StringResources.MessageTable.wuNls9abBo(o);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -425,7 +423,7 @@ namespace DataConversion
         {
             // Throws CultureNotFoundException for an unknown name. In ToDateTimeReturn that is
             // caught and produces the fallback date.
-            return ((object)(System.Globalization.CultureInfo.GetCultureInfo(((string)(o)))));
+            return System.Globalization.CultureInfo.GetCultureInfo(((string)(o)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -437,37 +435,37 @@ namespace DataConversion
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object TrimString(object o)
         {
-            return ((object)(((string)(o)).Trim()));
+            return ((string)(o)).Trim();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetCurrentCulture()
         {
-            return ((object)(System.Globalization.CultureInfo.CurrentCulture));
+            return System.Globalization.CultureInfo.CurrentCulture;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetTextInfo(object o)
         {
-            return ((object)(((System.Globalization.CultureInfo)(o)).TextInfo));
+            return ((System.Globalization.CultureInfo)(o)).TextInfo;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ToLowerString(object o)
         {
-            return ((object)(((string)(o)).ToLower()));
+            return ((string)(o)).ToLower();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ToTitleCaseText(object o, object p)
         {
-            return ((object)(((System.Globalization.TextInfo)(o)).ToTitleCase(((string)(p)))));
+            return ((System.Globalization.TextInfo)(o)).ToTitleCase(((string)(p)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object RegexReplace(object o, object p, object s)
         {
-            return ((object)(System.Text.RegularExpressions.Regex.Replace(((string)(o)), ((string)(p)), ((string)(s)))));
+            return System.Text.RegularExpressions.Regex.Replace(((string)(o)), ((string)(p)), ((string)(s)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -487,7 +485,7 @@ namespace DataConversion
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ReplaceText(object o, object p, object s)
         {
-            return ((object)(((string)(o)).Replace(((string)(p)), ((string)(s)))));
+            return ((string)(o)).Replace(((string)(p)), ((string)(s)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -511,13 +509,13 @@ namespace DataConversion
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object SubstringOf(object o, int p, int s)
         {
-            return ((object)(((string)(o)).Substring(p, s)));
+            return ((string)(o)).Substring(p, s);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object TruncateObject(object o, int p)
         {
-            return ((object)(DataConversion.ValueConverter.TruncateString(o, p)));
+            return DataConversion.ValueConverter.TruncateString(o, p);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -529,7 +527,7 @@ namespace DataConversion
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ToDateTimeResult(object o)
         {
-            return ((object)(DataConversion.ValueConverter.ToDateTimeReturn(o)));
+            return DataConversion.ValueConverter.ToDateTimeReturn(o);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -553,7 +551,7 @@ namespace DataConversion
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ToUpperString(object o)
         {
-            return ((object)(((string)(o)).ToUpper()));
+            return ((string)(o)).ToUpper();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -595,7 +593,7 @@ namespace DataConversion
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object AppendChar(object o, char p)
         {
-            return ((object)(((System.Text.StringBuilder)(o)).Append(p)));
+            return ((System.Text.StringBuilder)(o)).Append(p);
         }
         #endregion
     }

@@ -19,7 +19,7 @@ namespace FenraBex.ActProc
         /// <summary>
         /// The database user the login was made with; null until set.
         /// </summary>
-        private AdminUser lLog_User = null;
+        private AdminUser adminUser = null;
 
         /// <summary>
         /// The import component of this is the actual ActFramework assembly
@@ -69,8 +69,8 @@ namespace FenraBex.ActProc
 
         public AdminUser AdminUser
         {
-            get { return lLog_User; }
-            set { lLog_User = value; }
+            get { return adminUser; }
+            set { adminUser = value; }
         }
     }
 }

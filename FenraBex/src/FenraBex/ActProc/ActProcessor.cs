@@ -14,7 +14,7 @@ namespace FenraBex.ActProc
     public class ActProcessor
     {
         private ActFramework m_actFramework = null;
-        private ActFrameworkEx act_fram_ex = null;
+        private ActFrameworkEx m_actFrameworkEx = null;
         private FrameworkLauncher launcher = new FrameworkLauncher();
         public string LastResult = "";
 
@@ -44,13 +44,13 @@ namespace FenraBex.ActProc
             launcher = new FrameworkLauncher();
             // The server name passed here is fixed; only the database name and password options
             // come from the caller.
-            act_fram_ex = launcher.Login("SERVER_NAME_PLACEHOLDER", DatabaseName, UseBlankPassword, overridePassword);
+            m_actFrameworkEx = launcher.Login("SERVER_NAME_PLACEHOLDER", DatabaseName, UseBlankPassword, overridePassword);
             // This can be null when the login fails; every maintenance method below tests it
             // before use.
-            m_actFramework = act_fram_ex.ActFramework;
+            m_actFramework = m_actFrameworkEx.ActFramework;
             // Holds the login message so a caller can see why the connection failed without an
             // exception.
-            LastResult = act_fram_ex.ErrorMessage; //Get the last result set
+            LastResult = m_actFrameworkEx.ErrorMessage; //Get the last result set
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace FenraBex.ActProc
         /// </summary>
         public string SAPassword
         {
-            get { return act_fram_ex.SAPassword; }
+            get { return m_actFrameworkEx.SAPassword; }
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace FenraBex.ActProc
         /// <summary>
         /// This method clean up eventologs
         /// </summary>
-        public string PurgeEventogs()
+        public string PurgeEventLogs()
         {
             if (m_actFramework == null)
             {

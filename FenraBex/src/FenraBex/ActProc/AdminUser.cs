@@ -16,7 +16,7 @@ namespace FenraBex.ActProc
         private string userID = ""; //name
         private string password = "";
         private bool isActive = false;
-        private string lLog_TempPassword = "";
+        private string tempPassword = "";
 
         public string UserLogin
         {
@@ -48,8 +48,8 @@ namespace FenraBex.ActProc
         /// </summary>
         public string TempPassword
         {
-            get { return lLog_TempPassword; }
-            set { lLog_TempPassword = value; }
+            get { return tempPassword; }
+            set { tempPassword = value; }
         }
     }
 }

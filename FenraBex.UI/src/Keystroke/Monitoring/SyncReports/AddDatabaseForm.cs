@@ -82,7 +82,7 @@ namespace Keystroke.Monitoring.SyncReports
 		#region Methods
 		private static string GetResourceString( int pId )
 		{
-			return (string)Strings.StringTable.DE4DlaO68X( pId );
+			return Strings.StringTable.DE4DlaO68X( pId );
 		}
 
 		private void OnCancelClick( Object sender, EventArgs e )
@@ -172,8 +172,8 @@ namespace Keystroke.Monitoring.SyncReports
             {
                 // Paths match ignoring case and surrounding spaces. If ExistingDatabases is null,
                 // the catch shows a message and the method returns false.
-                foreach ( DatabaseOptions pDabase in m_ExistingDatabases )
-                    if ( pDabase.BackupFolderPath.ToLower().Trim() == this.m_TextBox_DatabaseDirectory.Text.ToLower().Trim() )
+                foreach ( DatabaseOptions pDatabase in m_ExistingDatabases )
+                    if ( pDatabase.BackupFolderPath.ToLower().Trim() == this.m_TextBox_DatabaseDirectory.Text.ToLower().Trim() )
                         return true;
             }
             catch ( Exception ex )
@@ -188,7 +188,7 @@ namespace Keystroke.Monitoring.SyncReports
         private void OnLoad( Object pSender, EventArgs pEventArgs )
         {
             // The first column of each row is taken as the database name.
-            using IDataReader pReader = (IDataReader)new ActFramework().ActDatabase.GetActiveDatabaseList();
+            using IDataReader pReader = new ActFramework().ActDatabase.GetActiveDatabaseList();
             m_ComboBox_DatabaseName.Items.Clear();
             while ( pReader.Read() )
                 m_ComboBox_DatabaseName.Items.Add( pReader.GetValue( 0 ).ToString() );
