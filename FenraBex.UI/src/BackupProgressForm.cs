@@ -27,6 +27,9 @@ namespace FenraBex.UI
         public BackupProgressForm()
         {
             InitializeComponent();
+            // Mono records the window's thread only after Load has started the run, so the
+            // handle is made here, before any Invoke asks for that thread.
+            CreateHandle();
         }
 
         private void Form_Load(object sender, EventArgs e)
